@@ -1,0 +1,172 @@
+namespace PELSALOR.WELMELOR
+{
+	using System;
+using System.Collections.Generic;
+using System.Data.Entity;
+using System.Data.SqlClient;
+using Microsoft.VisualBasic;
+
+	internal class EntityData
+	{
+		public enum emLoadOrdEngr
+		{
+			Org,
+			Act
+			}
+
+		public static void pelderiaFU(string AssyLine)
+		{
+			clsEngineCTdB Eng = new clsEngineCTdB();
+			List<scOrderData> lstOrderData = new List<scOrderData>();
+			DateTime BegDt = DateTime.Today.AddDays(-6);
+			DateTime EndDt = DateTime.Today.AddDays(-5);
+			List<scOrderData> rs_ql_cOrders = Eng.rtnOVDataAllOpen(AssyLine, BegDt, EndDt);
+
+			clsPlant objPlant = new clsPlant();
+			scPlants scplant = new scPlants();
+			scPlants r_scPlant = objPlant.rtnPlantById(1);
+			clsAssemblyLine objAssyLine = new clsAssemblyLine(r_scPlant);
+			scAssemblyLine scassyline = new scAssemblyLine();
+			scAssemblyLine r_scassyline = objAssyLine.rtnAssemblyLineByAbbrv(r_scPlant.PlantId,AssyLine);
+			clsEngineMES objMES = new clsEngineMES(r_scPlant.PlantLevel,r_scassyline.AssemLevel);
+			List<scMESUpdateFull> rtnscMESUpdates = new List<scMESUpdateFull>();
+			
+			foreach (scOrderData r_ql_cOrder in rs_ql_cOrders)
+			{
+				string OrderFO, OrderLineNum, OrderLineSL, OrderLineSS;
+				OrderFO = r_ql_cOrder.OrderFO;
+				OrderLineNum = r_ql_cOrder.OrderLineNum;
+				OrderLineSL = r_ql_cOrder.OrderLineSL;
+				OrderLineSS = r_ql_cOrder.OrderLineSS;
+
+				rtnscMESUpdates = objMES.LoadMESOrders(r_scassyline.LevelAbbrv, OrderFO, OrderLineNum, OrderLineSL, OrderLineSS);
+
+				
+
+
+				
+				if ((rtnscMESUpdates != null))
+				{
+					
+					if ((rtnscMESUpdates.Count > 0))
+					{
+						string workinput;
+						workinput = rtnscMESUpdates[0].hd_q2c_nbr + " " + rtnscMESUpdates[0].od_ln_dsply_seq_nbr + " " + System.DateTime.Now;
+						try
+						{
+							objMES.ScheduleOrder(ref rtnscMESUpdates);
+						}
+						catch
+						{
+						}
+
+					}
+					
+				}
+			}
+
+			
+
+
+
+			
+			lstOrderData = null;
+			scplant = null;
+			scassyline = null;
+
+
+
+			rtnscMESUpdates = null;
+
+
+			return;
+
+		}
+
+
+		public static void LoadMESdata(string AssyLineAbbrv, emLoadOrdEngr LoadByDt = emLoadOrdEngr.Act)
+		{
+			string theAL = AssyLineAbbrv;
+			
+			clsEngineCTdB Eng = new clsEngineCTdB();
+			List<scOrderImportInfo> lstOrderData = new List<scOrderImportInfo>();
+			DateTime BegDt = DateTime.Today.AddDays(-30);
+			DateTime EndDt = DateTime.Today;
+
+			List<scOrderImportInfo> rs_ql_cOrders;
+			switch (LoadByDt) {
+			case emLoadOrdEngr.Org:
+				rs_ql_cOrders = Eng.rtnEngrOrderStatus(theAL, BegDt, EndDt);
+				break;
+			case emLoadOrdEngr.Act:
+				rs_ql_cOrders = Eng.rtnEngrActRelease(theAL, BegDt, EndDt);
+				break;
+			default:
+				rs_ql_cOrders = Eng.rtnEngrActRelease(theAL, BegDt, EndDt);
+				break;
+			}
+
+				clsPlant objPlant = new clsPlant();
+			scPlants scplant = new scPlants();
+			scPlants r_scPlant = objPlant.rtnPlantById(1);
+			clsAssemblyLine objAssyLine = new clsAssemblyLine(r_scPlant);
+			scAssemblyLine scassyline = new scAssemblyLine();
+			scAssemblyLine r_scassyline = objAssyLine.rtnAssemblyLineByAbbrv(r_scPlant.PlantId,theAL);
+			clsEngineMES objMES = new clsEngineMES(r_scPlant.PlantLevel,r_scassyline.AssemLevel);
+			List<scMESUpdateFull> rtnscMESUpdates = new List<scMESUpdateFull>();
+			
+
+				
+			foreach (scOrderImportInfo r_ql_cOrder in rs_ql_cOrders)
+			{
+				string OrderFO, OrderLineNum, OrderLineSL, OrderLineSS;
+				OrderFO = r_ql_cOrder.OrderFO;
+				OrderLineNum = r_ql_cOrder.OrderLineNum;
+				OrderLineSL = r_ql_cOrder.OrderLineSL;
+				OrderLineSS = r_ql_cOrder.OrderLineSS;
+
+				rtnscMESUpdates = objMES.LoadMESOrders(r_scassyline.LevelAbbrv, OrderFO, OrderLineNum, OrderLineSL, OrderLineSS);
+
+				if ((rtnscMESUpdates != null))
+				{
+					
+					if ((rtnscMESUpdates.Count > 0))
+					{
+
+						string workinput;
+						workinput = rtnscMESUpdates[0].hd_q2c_nbr + " " + rtnscMESUpdates[0].od_ln_dsply_seq_nbr + " " + rtnscMESUpdates[0].hd_sub_ln_itm_id + " " + DateTime.Now;
+						try
+						{
+							objMES.MESLoad(scplant, r_scassyline, rtnscMESUpdates, false, false);
+						}
+						catch
+						{
+							Console.WriteLine(rtnscMESUpdates[0].hd_q2c_nbr + " " + rtnscMESUpdates[0].od_ln_dsply_seq_nbr);
+						}
+						
+
+						
+					}
+					
+				}
+				
+			}
+			
+
+			
+			lstOrderData = null;
+			scplant = null;
+			scassyline = null;
+
+			
+
+
+			rtnscMESUpdates = null;
+
+
+			return;
+
+		}
+
+	}
+}

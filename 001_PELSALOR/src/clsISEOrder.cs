@@ -1,0 +1,10 @@
+namespace PELSALOR {
+	public class clsISEOrder : SEOrder
+	{
+		public clsISEOrder() : base()
+		{
+
+		}
+	}
+
+}

@@ -1,0 +1,499 @@
+using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+
+namespace PELSALOR
+{
+	public class scOrderData
+	{
+		private int _PlantId;
+
+		private int _AssemLineId;
+
+		private string _AssemLineAbbrv;
+
+		private int _OrderId;
+
+		private string _OrderFO;
+
+		private string _OrderJobName;
+
+		private int _OrderLineId;
+
+		private string _OrderLineNum;
+
+		private string _OrderLineSS;
+
+		private string _OrderLineSL;
+
+		private DateTime _OrderLineTargetDt;
+
+		private DateTime _OrderLineShipDt;
+
+		private bool _OrderLineShipped;
+
+		private DateTime _OrderLineAssyStartDt;
+
+		public int PlantId
+		{
+			get
+			{
+				return this._PlantId;
+			}
+			set
+			{
+				this._PlantId = value;
+			}
+		}
+
+		public int AssemblyLineId
+		{
+			get
+			{
+				return this._AssemLineId;
+			}
+			set
+			{
+				this._AssemLineId = value;
+			}
+		}
+
+		public string AssemLineAbbrv
+		{
+			get
+			{
+				return this._AssemLineAbbrv;
+			}
+			set
+			{
+				this._AssemLineAbbrv = value;
+			}
+		}
+
+		public int OrderId
+		{
+			get
+			{
+				return this._OrderId;
+			}
+			set
+			{
+				this._OrderId = value;
+			}
+		}
+
+		public string OrderFO
+		{
+			get
+			{
+				return this._OrderFO;
+			}
+			set
+			{
+				this._OrderFO = value;
+			}
+		}
+		public string OrderJobName
+		{
+			get
+			{
+				return this._OrderJobName;
+			}
+			set
+			{
+				this._OrderJobName = value;
+			}
+		}
+		public int OrderLineId
+		{
+			get
+			{
+				return this._OrderLineId;
+			}
+			set
+			{
+				this._OrderLineId = value;
+			}
+		}
+
+		public string OrderLineNum
+		{
+			get
+			{
+				return this._OrderLineNum;
+			}
+			set
+			{
+				this._OrderLineNum = value;
+			}
+		}
+
+		public string OrderLineSL
+		{
+			get
+			{
+				return this._OrderLineSL;
+			}
+			set
+			{
+				this._OrderLineSL = value;
+			}
+		}
+
+		public string OrderLineSS
+		{
+			get
+			{
+				return this._OrderLineSS;
+			}
+			set
+			{
+				this._OrderLineSS = value;
+			}
+		}
+
+		public DateTime OrderLineTargetDt
+		{
+			get
+			{
+				return this._OrderLineTargetDt;
+			}
+			set
+			{
+				this._OrderLineTargetDt = value;
+			}
+		}
+
+		public DateTime OrderLineShipDt
+		{
+			get
+			{
+				return this._OrderLineShipDt;
+			}
+			set
+			{
+				this._OrderLineShipDt = value;
+			}
+		}
+
+		public byte OrderLineShipped
+		{
+			get
+			{
+				return (byte)(this._OrderLineShipped ? 1 : 0);
+			}
+			set
+			{
+				bool flag = value > 0;
+				if (flag)
+				{
+					this._OrderLineShipped = true;
+				}
+				else
+				{
+					this._OrderLineShipped = false;
+				}
+			}
+		}
+
+		public bool OrderLineShippedbln
+		{
+			get
+			{
+				return this._OrderLineShipped;
+			}
+			set
+			{
+				this._OrderLineShipped = value;
+			}
+		}
+
+		public DateTime OrderLineAssyStartDt
+		{
+			get
+			{
+				return this._OrderLineAssyStartDt;
+			}
+			set
+			{
+				this._OrderLineAssyStartDt = value;
+			}
+		}
+
+		public string FactoryOrder
+		{
+			get
+			{
+				string result;
+				bool flag = this._OrderFO.Length == 8 & this._OrderLineNum.Length == 3 & this._OrderLineSL.Length == 2 & this._OrderLineSS.Length == 2;
+				if (flag)
+				{
+					try
+					{
+						result = Strings.Trim(this._OrderFO) + "-" + Strings.Trim(this._OrderLineNum) + "-" + Strings.Trim(this._OrderLineSL) + "-" + Strings.Trim(this._OrderLineSS);
+						return result;
+					}
+					catch (Exception expr_79)
+					{
+						ProjectData.SetProjectError(expr_79);
+						result = "";
+						ProjectData.ClearProjectError();
+						return result;
+					}
+				}
+				result = "";
+				return result;
+			}
+			set
+			{
+				string s = value.Trim();
+				bool flag = s.Length == 15;
+				if (flag)
+				{
+					try
+					{
+						string orderFO = s.Substring(0, 8);
+						string orderLineNum = s.Substring(8, 3);
+						string orderLineSL = s.Substring(11, 2);
+						string orderLineSS = s.Substring(13, 2);
+						this._OrderFO = orderFO;
+						this._OrderLineNum = orderLineNum;
+						this._OrderLineSL = orderLineSL;
+						this._OrderLineSS = orderLineSS;
+					}
+					catch (Exception expr_A4)
+					{
+						ProjectData.SetProjectError(expr_A4);
+						this._OrderFO = "";
+						this._OrderLineNum = "";
+						this._OrderLineSL = "";
+						this._OrderLineSS = "";
+						ProjectData.ClearProjectError();
+					}
+				}
+			}
+		}
+
+		public string FactoryOrderOE
+		{
+			get
+			{
+				string result;
+				bool flag = this._OrderFO.Length == 8 & this._OrderLineNum.Length == 3 & this._OrderLineSL.Length == 2 & this._OrderLineSS.Length == 2;
+				if (flag)
+				{
+					try
+					{
+						result = Strings.Trim(this._OrderFO) + "-" + Strings.Trim(this._OrderLineNum) + "-" + Strings.Trim(this._OrderLineSL) + "-" + Strings.Trim(this._OrderLineSS);
+						return result;
+					}
+					catch (Exception expr_79)
+					{
+						ProjectData.SetProjectError(expr_79);
+						result = "";
+						ProjectData.ClearProjectError();
+						return result;
+					}
+				}
+				result = "";
+				return result;
+			}
+			set
+			{
+				string text;
+				if (value.Trim().StartsWith("085-"))
+				{
+					text = value.Trim().Remove(0, 4);
+				}
+				else
+				{
+					text = value.Trim();
+				}
+				string s = text;
+				char[] array = s.ToCharArray();
+				bool flag = array.Length >= 18;
+				if (flag)
+				{
+					bool flag2;
+					if (Operators.CompareString(Conversions.ToString(array[8]), "-", false) == 0 && Operators.CompareString(Conversions.ToString(array[12]), "-", false) == 0 && Operators.CompareString(Conversions.ToString(array[15]), "-", false) == 0)
+					{
+						flag2 = true;
+					}
+					else
+					{
+						flag2 = false;
+					}
+					if (flag2)
+					{
+						try
+						{
+							string orderFO = s.Substring(0, 8);
+							string orderLineNum = s.Substring(9, 3);
+							string orderLineSL = s.Substring(13, 2);
+							string orderLineSS = s.Substring(16, 2);
+							this._OrderFO = orderFO;
+							this._OrderLineNum = orderLineNum;
+							this._OrderLineSL = orderLineSL;
+							this._OrderLineSS = orderLineSS;
+						}
+						catch (Exception expr_109)
+						{
+							ProjectData.SetProjectError(expr_109);
+							this._OrderFO = "";
+							this._OrderLineNum = "";
+							this._OrderLineSL = "";
+							this._OrderLineSS = "";
+							ProjectData.ClearProjectError();
+						}
+					}
+				}
+			}
+		}
+
+		public string FOLineSLSS
+		{
+			get
+			{
+				string result = this._OrderFO + this._OrderLineNum + this._OrderLineSL + this._OrderLineSS;
+				return result;
+			}
+			set
+			{
+				string s = value.Trim();
+				bool flag = s.Length == 15;
+				if (flag)
+				{
+					try
+					{
+						string orderFO = s.Substring(0, 8);
+						string orderLineNum = s.Substring(8, 3);
+						string orderLineSL = s.Substring(11, 2);
+						string orderLineSS = s.Substring(13, 2);
+						this._OrderFO = orderFO;
+						this._OrderLineNum = orderLineNum;
+						this._OrderLineSL = orderLineSL;
+						this._OrderLineSS = orderLineSS;
+					}
+					catch (Exception expr_A9)
+					{
+						ProjectData.SetProjectError(expr_A9);
+						this._OrderFO = "";
+						this._OrderLineNum = "";
+						this._OrderLineSL = "";
+						this._OrderLineSS = "";
+						ProjectData.ClearProjectError();
+					}
+				}
+			}
+		}
+
+		public string FactoryOrderOEJobName
+		{
+			get
+			{
+				string result;
+				bool flag = this._OrderFO.Length == 8 & this._OrderLineNum.Length == 3 & this._OrderLineSL.Length == 2 & this._OrderLineSS.Length == 2;
+				if (flag)
+				{
+					try
+					{
+						result = Strings.Trim(this._OrderFO) + "-" + Strings.Trim(this._OrderLineNum) + "-" + Strings.Trim(this._OrderLineSL) + "-" + Strings.Trim(this._OrderLineSS) + " " + Strings.Left(Strings.Trim(this._OrderJobName), 20);
+						return result;
+					}
+					catch (Exception expr_B5)
+					{
+						ProjectData.SetProjectError(expr_B5);
+						result = "";
+						ProjectData.ClearProjectError();
+						return result;
+					}
+				}
+				result = "";
+				return result;
+			}
+		}
+
+		public bool FOFormatValid
+		{
+			get
+			{
+				bool result;
+				try
+				{
+					int num = 0;
+					bool flag = this.FOLineSLSS.Length == 15;
+					if (flag)
+					{
+						char[] array = this.FOLineSLSS.ToCharArray();
+						int num2 = 0;
+						while (num2 < array.Length)
+						{
+							char c = array[num2];
+							num++;
+							bool flag2 = num >= 9 & num <= 11;
+							if (flag2)
+							{
+								flag2 = ((48 > Strings.Asc(c) | (int)Strings.Asc(c) > 57) && (65 > Strings.Asc(c) | (int)Strings.Asc(c) > 90) && (97 > Strings.Asc(c) | (int)Strings.Asc(c) > 122));
+								if (flag2)
+								{
+									result = false;
+									return result;
+								}
+							}
+							else
+							{
+								flag2 = (48 > Strings.Asc(c) | (int)Strings.Asc(c) > 57);
+								if (flag2)
+								{
+									result = false;
+									return result;
+								}
+							}
+							num2++;
+						}
+					}
+					else
+					{
+						result = false;
+						return result;
+					}
+				}
+				catch (Exception expr_F0)
+				{
+					ProjectData.SetProjectError(expr_F0);
+					result = false;
+					ProjectData.ClearProjectError();
+					return result;
+				}
+				result = true;
+				return result;
+			}
+		}
+
+		public scOrderData()
+		{
+			this._PlantId = 0;
+			this._AssemLineId = 0;
+			this._AssemLineAbbrv = "";
+			this._OrderId = 0;
+			this._OrderFO = "";
+			this._OrderJobName = "";
+			this._OrderLineId = 0;
+			this._OrderLineNum = "";
+			this._OrderLineSL = "00";
+			this._OrderLineSS = "01";
+			this._OrderLineTargetDt = Conversions.ToDate("01/01/1901");
+			this._OrderLineShipDt = Conversions.ToDate("01/01/1901");
+			this._OrderLineShipped = false;
+			this._OrderLineAssyStartDt = Conversions.ToDate("01/01/1901");
+		}
+
+		public override string ToString()
+		{
+			string result = this._OrderFO + this._OrderLineNum + this._OrderLineSL + this._OrderLineSS;
+			return result;
+		}
+	}
+}

@@ -1,0 +1,214 @@
+/*
+ * Scheduling helper that loads company holidays into a date-keyed dictionary and uses it to move a
+ * planned window earlier so it avoids weekends and holidays. It also builds kit start dates per
+ * Q2C key from a database view. LoadDictHolidays fills _dtHoliday, and ProcessWeekEndsHolidays
+ * only reads it, so the load must run first. Each query opens and disposes its own
+ * SE0085CTEntities context.
+ */
+namespace T2DS_FIT {
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using System.Data.Entity;
+
+    public class OrderSchData
+    {
+        private Dictionary<string, System.DateTime> dvOdrKitStart;
+        private Dictionary<string, OrderLine> dvOrderId;
+        private double _LeadTime;
+        private double _ProcTime;
+        /// <summary>
+        /// Holidays keyed by date. The lookups below use DateTime.Date, so only keys with a
+        /// midnight time ever match.
+        /// </summary>
+        private Dictionary<System.DateTime, scHolidays> _dtHoliday;
+
+        public OrderSchData()
+        {
+
+        }
+       
+        private void LoadDictHolidays()
+        {
+            using (SE0085CTEntities db = new SE0085CTEntities())
+            {
+                // Only holidays after the date 90 days before today are loaded, so a window
+                // reaching further back will not see older holidays.
+                var d1 = System.DateTime.Today.AddDays(-90);
+                var _ld = (from h in db.HolidayLists
+                           where h.HolidayDate > d1
+                           select new scHolidays
+                           {
+                               HolidayId = h.HolidayId,
+                               HolidayDesc = h.HolidayDesc,
+                               HolidayDate = h.HolidayDate,
+                               HolidayGroup = h.HolidayGroup,
+                               HolidayAdjDays = h.HolidayAdjDays
+                           }
+                           );
+
+                if (_ld != null)
+                {
+                    // The query is deferred: Count() runs one database query and the foreach runs
+                    // it again. Two holidays on the same date make Dictionary.Add throw.
+                    int iCnt = _ld.Count() ;
+                    if (iCnt > 0)
+                    {
+                        foreach (var itm in _ld)
+                        {
+                            _dtHoliday.Add(itm.HolidayDate, itm);
+
+                        }
+                    }
+
+                }
+            }
+
+            return;
+        }
+
+        /// <summary>
+        /// Works in two passes over day offsets from EndDate. First it steps back from EndDate past
+        /// any chain of holidays, jumping from Saturday or Sunday to Friday, and shifts both dates
+        /// by that offset. Then it walks back from the new end toward the start. For each holiday
+        /// or weekend day it meets, it pushes the start one more day back, so the count of working
+        /// days in the window is kept. Example: if EndDate is a Monday holiday, i1 goes to -1,
+        /// which is Sunday, then to -3, which is Friday. If that Friday is a normal weekday, both
+        /// dates move 3 days earlier.
+        /// </summary>
+        private scDateValidate ProcessWeekEndsHolidays(System.DateTime EndDate, System.DateTime StartDate)
+        {
+            scDateValidate rtn = new scDateValidate();
+
+            System.DateTime dt = EndDate;
+            System.DateTime dt2 = StartDate;
+
+            int i1 = 0;
+            System.DateTime dt1 = dt.AddDays(i1).Date;
+
+            while (_dtHoliday.ContainsKey(dt1))
+            {
+                i1 = i1 + -1;
+                dt1 = dt.AddDays(i1).Date;
+                if (dt1.DayOfWeek == System.DayOfWeek.Saturday)
+                {
+                    i1 = i1 + -1;
+                }
+                else if (dt1.DayOfWeek == System.DayOfWeek.Sunday)
+                {
+                    i1 = i1 + -2;
+                }
+                dt1 = dt.AddDays(i1).Date;
+            }
+            if (dt1.DayOfWeek == System.DayOfWeek.Saturday)
+            {
+                i1 = i1 + -1;
+            }
+            else if (dt1.DayOfWeek == System.DayOfWeek.Sunday)
+            {
+                i1 = i1 + -2;
+            }
+
+
+            dt = dt.AddDays(i1);
+            dt2 = dt2.AddDays(i1);
+
+            // Second pass: the offset starts again at the shifted end date, and dt2 moves back
+            // together with each skipped day.
+            i1 = 0;
+            dt1 = dt.AddDays(i1).Date;
+            while (dt1 > dt2)
+            {
+                dt1 = dt.AddDays(i1).Date;
+
+                while (_dtHoliday.ContainsKey(dt1))
+                {
+                    dt2 = dt2.AddDays(-1);
+                    i1 = i1 + -1;
+                    dt1 = dt.AddDays(i1).Date;
+                    if (dt1.DayOfWeek == System.DayOfWeek.Saturday)
+                    {
+                        dt2 = dt2.AddDays(-1);
+                        i1 = i1 + -1;
+                    }
+                    else if (dt1.DayOfWeek == System.DayOfWeek.Sunday)
+                    {
+                        dt2 = dt2.AddDays(-2);
+                        i1 = i1 + -2;
+                    }
+                    dt1 = dt.AddDays(i1).Date;
+                }
+                if (dt1.DayOfWeek == System.DayOfWeek.Saturday)
+                {
+                    dt2 = dt2.AddDays(-1);
+                    i1 = i1 + -1;
+
+                }
+                else if (dt1.DayOfWeek == System.DayOfWeek.Sunday)
+                {
+                    dt2 = dt2.AddDays(-2);
+                    i1 = i1 + -2;
+                }
+                else
+                {
+                    i1 = i1 + -1;
+                }
+
+
+            }
+            rtn.EndDate = dt;
+            rtn.StartDate = dt2;
+
+            return rtn;
+        }
+
+        /// <summary>
+        /// Builds a Q2C to kit start date map from OrderKitStartDtVws. AssyLine and JobName are
+        /// projected and then dropped. An empty view gives an empty dictionary, and duplicate Q2C
+        /// values make ToDictionary throw.
+        /// </summary>
+        private Dictionary<string, System.DateTime> rtnDictKitStartDt() {
+            Dictionary<string, System.DateTime> rtn = new Dictionary<string, System.DateTime>();
+
+            using (var db = new SE0085CTEntities()) {
+                var _ks = (from kt in db.OrderKitStartDtVws
+                           select new scOrderKitStart
+                           {
+                               AssyLine = kt.AssyLine,
+                               Q2C = kt.Q2C,
+                               JobName = kt.JobName,
+                               KitStartDt = (DateTime)kt.KitStartDt
+                           }
+                        );
+                if (_ks != null) {
+                    if (_ks.Count() > 0) {
+                        rtn = _ks.ToDictionary(t => t.Q2C, t => t.KitStartDt);
+                    }
+                }
+            }
+
+            return rtn;
+        }
+
+        /// <summary>
+        /// Inner-joins SEOrders to OrderLines on OrderId and returns the ship date of the first
+        /// joined row. When the join has no rows, it returns 01/01/1901. Day and month are equal in
+        /// that string, so it parses the same in either day-month order.
+        /// </summary>
+        private System.DateTime rtnKitStartDt(string Q2C) {
+            DateTime rtn = Convert.ToDateTime("01/01/1901");
+
+            using (var db = new SE0085CTEntities()) {
+                var _ks = db.SEOrders
+                    .Join(db.OrderLines, fo => fo.OrderId, ol => ol.OrderId, (fo, ol) => ol.OrderLineShipDt);
+                if(_ks != null) {
+                    if(_ks.Count() > 0) {
+                        rtn = (DateTime)_ks.First();
+                    }
+                }
+            }
+
+            return rtn;
+        }
+    }
+}
