@@ -16,5 +16,10 @@ namespace PELSALOR
             _AssemblyLine = AssemblyLine;
             lcLogWriter = new clsLogWriter("C:\\LogFiles\\BOUImport.log");
         }
+
+        public void InsertBackOrderLines(scOrderImportInfo Order)
+        {
+            throw new System.NotImplementedException("issue 4: PELDERIA import");
+        }
     }
 }

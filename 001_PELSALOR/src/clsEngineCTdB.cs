@@ -138,5 +138,30 @@ namespace PELSALOR
             return ans;
         }
 
+        public List<scOrderData> rtnOVDataAllOpen(string AssyLine, DateTime BegDt, DateTime EndDt)
+        {
+            throw new NotImplementedException("issue 4: PELDERIA import");
+        }
+
+        public List<scOrderImportInfo> rtnEngrOrderStatus(string AssyLine, DateTime BegDt, DateTime EndDt)
+        {
+            throw new NotImplementedException("issue 4: PELDERIA import");
+        }
+
+        public List<scOrderImportInfo> rtnEngrActRelease(string AssyLine, DateTime BegDt, DateTime EndDt)
+        {
+            throw new NotImplementedException("issue 4: PELDERIA import");
+        }
+
+        public int rtnOrderLineId(string FOLineSLSS)
+        {
+            throw new NotImplementedException("issue 4: PELDERIA import");
+        }
+
+        public bool AddUpdPELDERIADtlByMO(string MO)
+        {
+            throw new NotImplementedException("issue 4: PELDERIA import");
+        }
+
     }
 }

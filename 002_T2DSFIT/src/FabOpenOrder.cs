@@ -1,0 +1,5 @@
+namespace T2DS_FIT;
+
+public class FabOpenOrder
+{
+}
