@@ -1267,7 +1267,7 @@ namespace PELSALOR
                         ldOrder.OrderLines.Add(ldOrderLine);
                         scAssmLine.OrderLines.Add(ldOrderLine);
 
-                        lcLogWriter.logData("Added Line " + ldOrderLine.SEOrder.OrderFO + "-" + ldOrderLine.OrderLineNum + "-" + ldOrderLine.OrderLineSL + "-" + ldOrderLine.OrderLineSS);
+                        lcLogWriter.logData("Added Line " + ldOrder.OrderFO + "-" + ldOrderLine.OrderLineNum + "-" + ldOrderLine.OrderLineSL + "-" + ldOrderLine.OrderLineSS);
                     }
                     else if (scOrderLines.Count() == 1)
                     {
@@ -1426,7 +1426,7 @@ namespace PELSALOR
             {
                 OrdSection ldOrdSection = null;
 
-                var scItems = (from s in ldEnt.OrdSections where object.Equals(s.OrdSectsId, RoutingStep.OrdSectsId) select s).AsQueryable();
+                var scItems = (from s in ldEnt.OrdSections where s.OrdSectsId == RoutingStep.OrdSectsId select s).AsQueryable();
 
                 if (scItems.Count() == 0)
                 {
