@@ -185,39 +185,59 @@ namespace PELSALOR
 
         public List<scOrderImportInfo> rtnEngrOrderStatus(string AssyLine, DateTime BegDt, DateTime EndDt)
         {
-            List<scOrderImportInfo> ans = new List<scOrderImportInfo>();
-
-            SE0085CTEntities1 c = new SE0085CTEntities1();
-
-            try
-            {
-                ans = rtnOrderImportInfo(from x in c.OrderLinesExts
-                                         where x.OrderLine.AssemblyLine.AssemLineAbbrv == AssyLine
-                                         && x.OrderLineOrgEngrRelDt >= BegDt && x.OrderLineOrgEngrRelDt <= EndDt
-                                         select x);
-
-                c.Database.Connection.Close();
-            }
-            finally
-            {
-                if (c != null) c.Dispose();
-            }
-            return ans;
+            return rtnOrderImportInfo(x => x.OrderLine.AssemblyLine.AssemLineAbbrv == AssyLine
+                                           && x.OrderLineOrgEngrRelDt >= BegDt && x.OrderLineOrgEngrRelDt <= EndDt);
         }
 
         public List<scOrderImportInfo> rtnEngrActRelease(string AssyLine, DateTime BegDt, DateTime EndDt)
         {
-            List<scOrderImportInfo> ans = new List<scOrderImportInfo>();
+            return rtnOrderImportInfo(x => x.OrderLine.AssemblyLine.AssemLineAbbrv == AssyLine
+                                           && x.OrderLineActEngrRelDt >= BegDt && x.OrderLineActEngrRelDt <= EndDt);
+        }
 
+        // Order and line fields of the lines whose extensions match, in ship date order.
+        private static List<scOrderImportInfo> rtnOrderImportInfo(System.Linq.Expressions.Expression<Func<OrderLinesExt, bool>> ExtFilter)
+        {
+            List<scOrderImportInfo> ans = new List<scOrderImportInfo>();
             SE0085CTEntities1 c = new SE0085CTEntities1();
 
             try
             {
-                ans = rtnOrderImportInfo(from x in c.OrderLinesExts
-                                         where x.OrderLine.AssemblyLine.AssemLineAbbrv == AssyLine
-                                         && x.OrderLineActEngrRelDt >= BegDt && x.OrderLineActEngrRelDt <= EndDt
-                                         select x);
+                DateTime lmNoDt = Conversions.ToDate("01/01/1901");
 
+                IQueryable<scOrderImportInfo> DA = from x in c.OrderLinesExts.Where(ExtFilter)
+                                                   orderby x.OrderLine.OrderLineShipDt, x.OrderLine.SEOrder.OrderFO, x.OrderLine.OrderLineNum
+                                                   select new scOrderImportInfo()
+                                                   {
+                                                       SEPlantId = x.OrderLine.AssemblyLine.SEPlant.SEPlantId,
+                                                       AssemblyLine = new scLevels()
+                                                       {
+                                                           LevelId = x.OrderLine.AssemblyLine.AssemLineId,
+                                                           LevelParentId = x.OrderLine.AssemblyLine.SEPlant.SEPlantId,
+                                                           LevelAbbrv = x.OrderLine.AssemblyLine.AssemLineAbbrv,
+                                                           LevelName = x.OrderLine.AssemblyLine.AssemLineName
+                                                       },
+                                                       OrderId = x.OrderLine.SEOrder.OrderId,
+                                                       OrderFO = x.OrderLine.SEOrder.OrderFO,
+                                                       OrderJobName = x.OrderLine.SEOrder.OrderJobName,
+                                                       OrderPurchaser = x.OrderLine.SEOrder.OrderPurchaser,
+                                                       OrderLineId = x.OrderLine.OrderLineId,
+                                                       OrderLineNum = x.OrderLine.OrderLineNum,
+                                                       OrderLineSL = x.OrderLine.OrderLineSL,
+                                                       OrderLineSS = x.OrderLine.OrderLineSS,
+                                                       OrderLineQty = (x.OrderLine.OrderLineQty == null) ? 0 : x.OrderLine.OrderLineQty.Value,
+                                                       OrderLineTargetDt = (x.OrderLine.OrderLineTargetDt == null) ? lmNoDt : x.OrderLine.OrderLineTargetDt.Value,
+                                                       OrderLineShipDt = (x.OrderLine.OrderLineShipDt == null) ? lmNoDt : x.OrderLine.OrderLineShipDt.Value,
+                                                       OrderLineShipped = (x.OrderLine.OrderLineShipped == null) ? false : x.OrderLine.OrderLineShipped.Value,
+                                                       OrderLineExtId = x.OrderLineExtId,
+                                                       OrderLineOrgShipDt = (x.OrderLineOrgShipDt == null) ? lmNoDt : x.OrderLineOrgShipDt.Value,
+                                                       OrderLineNB4Dt = (x.OrderLineNB4Dt == null) ? lmNoDt : x.OrderLineNB4Dt.Value,
+                                                       OrderLineOrgEngrRelDt = (x.OrderLineOrgEngrRelDt == null) ? lmNoDt : x.OrderLineOrgEngrRelDt.Value,
+                                                       OrderLineCurEngrRelDt = (x.OrderLineCurEngrRelDt == null) ? lmNoDt : x.OrderLineCurEngrRelDt.Value,
+                                                       OrderLineActEngrRelDt = (x.OrderLineActEngrRelDt == null) ? lmNoDt : x.OrderLineActEngrRelDt.Value
+                                                   };
+
+                ans = DA.ToList();
                 c.Database.Connection.Close();
             }
             finally
@@ -225,46 +245,6 @@ namespace PELSALOR
                 if (c != null) c.Dispose();
             }
             return ans;
-        }
-
-        // Order and line fields of the lines whose extensions the query selects, in ship date order.
-        private static List<scOrderImportInfo> rtnOrderImportInfo(IQueryable<OrderLinesExt> Exts)
-        {
-            DateTime lmNoDt = Conversions.ToDate("01/01/1901");
-
-            IQueryable<scOrderImportInfo> DA = from x in Exts
-                                               orderby x.OrderLine.OrderLineShipDt, x.OrderLine.SEOrder.OrderFO, x.OrderLine.OrderLineNum
-                                               select new scOrderImportInfo()
-                                               {
-                                                   SEPlantId = x.OrderLine.AssemblyLine.SEPlant.SEPlantId,
-                                                   AssemblyLine = new scLevels()
-                                                   {
-                                                       LevelId = x.OrderLine.AssemblyLine.AssemLineId,
-                                                       LevelParentId = x.OrderLine.AssemblyLine.SEPlant.SEPlantId,
-                                                       LevelAbbrv = x.OrderLine.AssemblyLine.AssemLineAbbrv,
-                                                       LevelName = x.OrderLine.AssemblyLine.AssemLineName
-                                                   },
-                                                   OrderId = x.OrderLine.SEOrder.OrderId,
-                                                   OrderFO = x.OrderLine.SEOrder.OrderFO,
-                                                   OrderJobName = x.OrderLine.SEOrder.OrderJobName,
-                                                   OrderPurchaser = x.OrderLine.SEOrder.OrderPurchaser,
-                                                   OrderLineId = x.OrderLine.OrderLineId,
-                                                   OrderLineNum = x.OrderLine.OrderLineNum,
-                                                   OrderLineSL = x.OrderLine.OrderLineSL,
-                                                   OrderLineSS = x.OrderLine.OrderLineSS,
-                                                   OrderLineQty = (x.OrderLine.OrderLineQty == null) ? 0 : x.OrderLine.OrderLineQty.Value,
-                                                   OrderLineTargetDt = (x.OrderLine.OrderLineTargetDt == null) ? lmNoDt : x.OrderLine.OrderLineTargetDt.Value,
-                                                   OrderLineShipDt = (x.OrderLine.OrderLineShipDt == null) ? lmNoDt : x.OrderLine.OrderLineShipDt.Value,
-                                                   OrderLineShipped = (x.OrderLine.OrderLineShipped == null) ? false : x.OrderLine.OrderLineShipped.Value,
-                                                   OrderLineExtId = x.OrderLineExtId,
-                                                   OrderLineOrgShipDt = (x.OrderLineOrgShipDt == null) ? lmNoDt : x.OrderLineOrgShipDt.Value,
-                                                   OrderLineNB4Dt = (x.OrderLineNB4Dt == null) ? lmNoDt : x.OrderLineNB4Dt.Value,
-                                                   OrderLineOrgEngrRelDt = (x.OrderLineOrgEngrRelDt == null) ? lmNoDt : x.OrderLineOrgEngrRelDt.Value,
-                                                   OrderLineCurEngrRelDt = (x.OrderLineCurEngrRelDt == null) ? lmNoDt : x.OrderLineCurEngrRelDt.Value,
-                                                   OrderLineActEngrRelDt = (x.OrderLineActEngrRelDt == null) ? lmNoDt : x.OrderLineActEngrRelDt.Value
-                                               };
-
-            return DA.ToList();
         }
 
         public int rtnOrderLineId(string FOLineSLSS)
