@@ -61,6 +61,22 @@ namespace PELSALOR.Tests
         }
 
         [Fact]
+        public void EngineeringReleaseLookUps_SelectByOriginalOrActualReleaseDateInTheWindow()
+        {
+            int sectId;
+            int lineId = AddLineWithSection(out sectId);
+            TestDatabase.Run("INSERT INTO OrderLinesExt (OrderLineId, OrderLineOrgEngrRelDt, OrderLineActEngrRelDt) VALUES (@p0, @p1, @p2)", lineId, new DateTime(2027, 1, 10), new DateTime(2027, 2, 10));
+            clsEngineCTdB ct = new clsEngineCTdB();
+
+            scOrderImportInfo org = ct.rtnEngrOrderStatus("SWBD", new DateTime(2027, 1, 1), new DateTime(2027, 1, 31)).Single();
+            Assert.Equal("12345678", org.OrderFO);
+            Assert.Equal(lineId, org.OrderLineId);
+            Assert.Single(ct.rtnEngrActRelease("SWBD", new DateTime(2027, 2, 1), new DateTime(2027, 2, 28)));
+            Assert.Empty(ct.rtnEngrActRelease("SWBD", new DateTime(2027, 1, 1), new DateTime(2027, 1, 31)));
+            Assert.Empty(ct.rtnEngrOrderStatus("LVDO", new DateTime(2027, 1, 1), new DateTime(2027, 1, 31)));
+        }
+
+        [Fact]
         public void OrderLineCommentsAndStatus_ReturnTheLinesRowsNewestFirst()
         {
             int sectId;
