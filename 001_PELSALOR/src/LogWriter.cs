@@ -61,10 +61,10 @@ namespace PELSALOR
         {
             try
             {
-                _LogWrt.Write("{0} {1}", System.DateTime.Now.ToLongTimeString(),
+                _LogWrt?.Write("{0} {1}", System.DateTime.Now.ToLongTimeString(),
                     System.DateTime.Now.ToLongDateString());
-                _LogWrt.WriteLine("  :{0}", logMessage);
-                _LogWrt.Flush();
+                _LogWrt?.WriteLine("  :{0}", logMessage);
+                _LogWrt?.Flush();
 
                 Console.Write("{0} {1}", System.DateTime.Now.ToLongTimeString(),
                                         System.DateTime.Now.ToLongDateString());

@@ -81,8 +81,8 @@ namespace PELSALOR
             _RoutingWorkCenter = "";
             _RoutingNextWorkCtr = "";
             _RoutingRunTimeMin = 0;
-            _RoutingSchStartDt = Convert.ToDateTime("12/31/2019");
-            _RoutingSchFinishDt = Convert.ToDateTime("12/31/2019");
+            _RoutingSchStartDt = new DateTime(2019, 12, 31);
+            _RoutingSchFinishDt = new DateTime(2019, 12, 31);
             _RoutingActStartDt = Convert.ToDateTime("01/01/1901");
             _RoutingActFinishDt = Convert.ToDateTime("01/01/1901");
             _RoutingQueuedDt = Convert.ToDateTime("01/01/1901");

@@ -127,7 +127,8 @@ namespace PELSALOR
                     ldSavedScMesInfo.OrderLineSS != ldCurrMesInfo.OrderLineSS ||
                     (MESOrderData.Count == Cnt))
                 {
-                    if (MESOrderData.Count == Cnt)
+                    bool ldNewLine = ldSavedScMesInfo.OrderFO != ldCurrMesInfo.OrderFO || ldSavedScMesInfo.OrderLineNum != ldCurrMesInfo.OrderLineNum || ldSavedScMesInfo.OrderLineSL != ldCurrMesInfo.OrderLineSL || ldSavedScMesInfo.OrderLineSS != ldCurrMesInfo.OrderLineSS;
+                    if (MESOrderData.Count == Cnt && !ldNewLine)
                     {
                         ScOrderList.Add(ldCurrMesInfo);
                     }
@@ -143,6 +144,10 @@ namespace PELSALOR
                     ldSavedScMesInfo = ldCurrMesInfo;
                     ScOrderList.Clear();
                     ScOrderList.Add(ldCurrMesInfo);
+                    if (MESOrderData.Count == Cnt && ldNewLine)
+                    {
+                        updateMESData(ScOrderList);
+                    }
                 }
                 else
                 {
@@ -246,7 +251,8 @@ namespace PELSALOR
                 }
                 else
                 {
-                    if (MESOrderData.Count == Cnt)
+                    bool ldNewLine = ldSavedScMesInfo.OrderFO != ldCurrMesInfo.OrderFO || ldSavedScMesInfo.OrderLineNum != ldCurrMesInfo.OrderLineNum || ldSavedScMesInfo.OrderLineSL != ldCurrMesInfo.OrderLineSL || ldSavedScMesInfo.OrderLineSS != ldCurrMesInfo.OrderLineSS;
+                    if (MESOrderData.Count == Cnt && !ldNewLine)
                     {
                         ScOrderList.Add(ldCurrMesInfo);
                     }
@@ -262,6 +268,10 @@ namespace PELSALOR
                     ldSavedScMesInfo = ldCurrMesInfo;
                     ScOrderList.Clear();
                     ScOrderList.Add(ldCurrMesInfo);
+                    if (MESOrderData.Count == Cnt && ldNewLine)
+                    {
+                        updateMESData(ScOrderList);
+                    }
                 }
 
                 if (Quit == true)
@@ -794,7 +804,7 @@ namespace PELSALOR
             // for holidays and weekends accordingly.
             int ldNumDays = (int)Math.Round(ldTotalHrs / (double)SHOP_HOURS / (double)24);
             RtStep.run_tm_tot = ldNumDays;
-            RtStep.due_st = RtStep.due_fn.AddMinutes(-1 * ldNumDays);
+            RtStep.due_st = RtStep.due_fn.AddDays(-1 * ldNumDays);
 
             // Validate the dates between weekends and holidays....
             scDateValidate ObjDate = new scDateValidate();
@@ -1184,7 +1194,7 @@ namespace PELSALOR
             {
                 var ldAssemblyLine = (from p in ldEnt.SEPlants
                                       join a in ldEnt.AssemblyLines on p.SEPlantId equals a.SEPlant.SEPlantId
-                                      where a.AssemLineId == 1
+                                      where a.AssemLineId == ldMesOrderInfo.AssemblyLineId
                                       select a).AsQueryable();
 
 
@@ -1283,6 +1293,7 @@ namespace PELSALOR
                     else
                     {
                         lcLogWriter.logData("Multiple Order numbers found, aborting MES import for Order; " + ldMesOrderInfo.OrderFO);
+                        return;
                     }
 
                     // Create OrdSection
@@ -1322,6 +1333,7 @@ namespace PELSALOR
                     else
                     {
                         lcLogWriter.logData("Multiple Order numbers found, aborting MES import for Production Order; " + ldMesOrderInfo.OrdSectsProdNum);
+                        return;
                     }
 
                     ProdOrderMem = "Initialize";
@@ -1373,6 +1385,7 @@ namespace PELSALOR
                                 else
                                 {
                                     lcLogWriter.logData("Multiple Order numbers found, aborting MES import for Production Order; " + ldMesOrderInfo.OrdSectsProdNum);
+                                    return;
                                 }
                             }
                         }
@@ -1559,7 +1572,7 @@ namespace PELSALOR
             List<scMESUpdateFull> ldMESUpdateList = new List<scMESUpdateFull>();
             DataSet lds = new DataSet();
 
-            SqlConnection cn = new SqlConnection("Data Source=mes-sql.example;Initial Catalog=SE0085CT;User Id=sa;Password=<password>;");
+            SqlConnection cn = new SqlConnection(System.Configuration.ConfigurationManager.ConnectionStrings["MES"].ConnectionString);
             
             SqlCommand cmd = new SqlCommand();
           	cmd.Connection = cn;
@@ -1781,7 +1794,7 @@ namespace PELSALOR
             List<scMESBOM> ldMESUpdateList = new List<scMESBOM>();
             DataSet lds = new DataSet();
 
-            SqlConnection cn = new SqlConnection("Data Source=mes-sql.example;Initial Catalog=SE0085CT;User Id=sa;Password=<password>");
+            SqlConnection cn = new SqlConnection(System.Configuration.ConfigurationManager.ConnectionStrings["MES"].ConnectionString);
             
             SqlCommand cmd = new SqlCommand();
             cmd.Connection = cn;

@@ -317,18 +317,20 @@ namespace PELSALOR
                 {
                     if (CloseLnsQ.Count() > 0)
                     {
+                        bool lmClosed = false;
                         foreach (OrdPELDERIAExt item in CloseLnsQ)
                         {
                             var FRCs = item.PELDERIAOrdNbr;
                             if (!FilterRecs.ContainsKey(FRCs))
                             {
                                 item.PELDERIACmplQty = item.PELDERIAOrdQty;
+                                lmClosed = true;
                             }
                         }
 
 
                         scUpdProgress retStatus = new scUpdProgress(emUpdateProgType.ResultStatus, "PELDERIA Orders Closed: Update CompQty");
-                        if (ce.SaveChanges() > 0)
+                        if (!lmClosed || ce.SaveChanges() > 0)
                         {
                             retStatus.UpdateStatus += " was successful \r\n";
                             if (ueUpdateProgress != null) { ueUpdateProgress(this, new System.ComponentModel.ProgressChangedEventArgs(10, retStatus)); }
@@ -427,19 +429,19 @@ namespace PELSALOR
                             if (orrfas.PELDERIAAsmblLn.Trim() == "221")
                             {
                                 TimeSpan ts = new TimeSpan(2, 0, 0, 0);
-                                PNDueDt = (OLQ.OrderLineAssyStartDt + ts).Value;
+                                PNDueDt = (OLQ.OrderLineAssyStartDt + ts) ?? db.PELDERIAOrders.PELDERIADueDt;
                             }
                             else if (orrfas.PELDERIAAsmblLn.Trim() == "221B")
                             {
-                                if (orrfas.OrdCatlgNbr.Substring(5, 1) == "R")
+                                if (Strings.Mid(orrfas.OrdCatlgNbr, 6, 1) == "R")
                                 {
                                     TimeSpan ts = new TimeSpan(3, 0, 0, 0);
-                                    PNDueDt = (OLQ.OrderLineTargetDt - ts).Value;
+                                    PNDueDt = (OLQ.OrderLineTargetDt - ts) ?? db.PELDERIAOrders.PELDERIADueDt;
                                 }
                                 else
                                 {
                                     TimeSpan ts = new TimeSpan(2, 0, 0, 0);
-                                    PNDueDt = (OLQ.OrderLineAssyStartDt + ts).Value;
+                                    PNDueDt = (OLQ.OrderLineAssyStartDt + ts) ?? db.PELDERIAOrders.PELDERIADueDt;
                                 }
                             }
                             else
@@ -452,12 +454,12 @@ namespace PELSALOR
                             if (orrfas.PELDERIAAsmblLn.Trim() == "221")
                             {
                                 TimeSpan ts = new TimeSpan(2, 0, 0, 0);
-                                PNDueDt = (OLQ.OrderLineAssyStartDt + ts).Value;
+                                PNDueDt = (OLQ.OrderLineAssyStartDt + ts) ?? db.PELDERIAOrders.PELDERIADueDt;
                             }
-                            else if ((orrfas.PELDERIAAsmblLn.Trim() == "221B") && (orrfas.OrdCatlgNbr.Substring(5, 1) == "R"))
+                            else if ((orrfas.PELDERIAAsmblLn.Trim() == "221B") && (Strings.Mid(orrfas.OrdCatlgNbr, 6, 1) == "R"))
                             {
                                 TimeSpan ts = new TimeSpan(3, 0, 0, 0);
-                                PNDueDt = (OLQ.OrderLineTargetDt - ts).Value;
+                                PNDueDt = (OLQ.OrderLineTargetDt - ts) ?? db.PELDERIAOrders.PELDERIADueDt;
                             }
                             else
                             {
@@ -507,19 +509,19 @@ namespace PELSALOR
                                 if (ordfasF.PELDERIAAsmblLn.Trim() == "221")
                                 {
                                     TimeSpan ts = new TimeSpan(2, 0, 0, 0);
-                                    PNDueDt = (OLQ.OrderLineAssyStartDt + ts).Value;
+                                    PNDueDt = (OLQ.OrderLineAssyStartDt + ts) ?? db.PELDERIAOrders.PELDERIADueDt;
                                 }
                                 else if (ordfasF.PELDERIAAsmblLn.Trim() == "221B")
                                 {
-                                    if (ordfasF.OrdCatlgNbr.Substring(5, 1) == "R")
+                                    if (Strings.Mid(ordfasF.OrdCatlgNbr, 6, 1) == "R")
                                     {
                                         TimeSpan ts = new TimeSpan(3, 0, 0, 0);
-                                        PNDueDt = (OLQ.OrderLineTargetDt - ts).Value;
+                                        PNDueDt = (OLQ.OrderLineTargetDt - ts) ?? db.PELDERIAOrders.PELDERIADueDt;
                                     }
                                     else
                                     {
                                         TimeSpan ts = new TimeSpan(2, 0, 0, 0);
-                                        PNDueDt = (OLQ.OrderLineAssyStartDt + ts).Value;
+                                        PNDueDt = (OLQ.OrderLineAssyStartDt + ts) ?? db.PELDERIAOrders.PELDERIADueDt;
                                     }
                                 }
                                 else
@@ -532,12 +534,12 @@ namespace PELSALOR
                                 if (ordfasF.PELDERIAAsmblLn.Trim() == "221")
                                 {
                                     TimeSpan ts = new TimeSpan(2, 0, 0, 0);
-                                    PNDueDt = (OLQ.OrderLineAssyStartDt + ts).Value;
+                                    PNDueDt = (OLQ.OrderLineAssyStartDt + ts) ?? db.PELDERIAOrders.PELDERIADueDt;
                                 }
-                                else if ((ordfasF.PELDERIAAsmblLn.Trim() == "221B") && (ordfasF.OrdCatlgNbr.Substring(5, 1) == "R"))
+                                else if ((ordfasF.PELDERIAAsmblLn.Trim() == "221B") && (Strings.Mid(ordfasF.OrdCatlgNbr, 6, 1) == "R"))
                                 {
                                     TimeSpan ts = new TimeSpan(3, 0, 0, 0);
-                                    PNDueDt = (OLQ.OrderLineTargetDt - ts).Value;
+                                    PNDueDt = (OLQ.OrderLineTargetDt - ts) ?? db.PELDERIAOrders.PELDERIADueDt;
                                 }
                                 else
                                 {
@@ -554,7 +556,7 @@ namespace PELSALOR
                         else
                         {
                             DateTime lo = Conversions.ToDate("1901-01-01");
-                            bool Ordsdt = ordfasF.PELDERIADueDt == null ? false : ordfasF.PELDERIADueDt <= lo;
+                            bool Ordsdt = ordfasF.PELDERIADueDt == null ? true : ordfasF.PELDERIADueDt <= lo;
                             OrdSundt = Ordsdt ? db.PELDERIAOrders.PELDERIADueDt : ordfasF.PELDERIADueDt.Value;
                         }
 

@@ -28,9 +28,9 @@ namespace PELSALOR {
 		public void logData(string logMessage)
 		{
 			try {
-				_LogWrt.Write("{0} {1}", DateTime.Now.ToLongTimeString(), DateTime.Now.ToLongDateString());
-				_LogWrt.WriteLine("  :{0}", logMessage);
-				_LogWrt.Flush ();
+				_LogWrt?.Write("{0} {1}", DateTime.Now.ToLongTimeString(), DateTime.Now.ToLongDateString());
+				_LogWrt?.WriteLine("  :{0}", logMessage);
+				_LogWrt?.Flush ();
 
 				System.Console.Write("{0} {1}", DateTime.Now.ToLongTimeString(), DateTime.Now.ToLongDateString());
 				System.Console.WriteLine("  :{0}", logMessage);

@@ -79,7 +79,8 @@ namespace PELSALOR
                 OutOrderLine.OrderLineSS = Strings.Trim(_OrderLineSS);
                 OutOrderLine.OrderLineSL = Strings.Trim(_OrderLineSL);
                 OutOrderLine.OrderLineTargetDt = _OrderLineTargetDt;
-                OutOrderLine.OrderLineShippedDt = _OrderLineShipDt;
+                OutOrderLine.OrderLineShipDt = _OrderLineShipDt;
+                OutOrderLine.OrderLineShippedDt = _OrderLineShippedDt;
                 OutOrderLine.OrderLineShippedbln = _OrderLineShipped;
 
                 return OutOrderLine;
@@ -365,8 +366,8 @@ namespace PELSALOR
             _RoutingWorkCenter = "";//work center location on floor
             _RoutingNextWorkCtr = "";//next work center location on floor
             _RoutingRunTimeMin = 0;//run time in minutes
-            _RoutingSchStartDt = Convert.ToDateTime("12/31/2019");//scheduled start date
-            _RoutingSchFinishDt = Convert.ToDateTime("12/31/2019");//scheduled end date
+            _RoutingSchStartDt = new DateTime(2019, 12, 31);//scheduled start date
+            _RoutingSchFinishDt = new DateTime(2019, 12, 31);//scheduled end date
             _RoutingActStartDt = Convert.ToDateTime("01/01/1901");//actual start date
             _RoutingActFinishDt = Convert.ToDateTime("01/01/1901");//actual end date
             _RoutingQueuedDt = Convert.ToDateTime("01/01/1901");//added to queue date

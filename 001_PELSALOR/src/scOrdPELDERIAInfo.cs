@@ -319,7 +319,7 @@ namespace PELSALOR
         {
             if (SectNum > 0 & SectNum <= 32)
             {
-                _OrdBldReqSect = checked((int)(_OrdBldReqSect | (long)Math.Round(Math.Pow(2d, (double)(SectNum - 1)))));
+                _OrdBldReqSect = unchecked((int)(_OrdBldReqSect | (long)Math.Round(Math.Pow(2d, (double)(SectNum - 1)))));
             }
         }
     }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using PELSALOR;
@@ -113,7 +114,16 @@ namespace PELSALOR.Tests
             AddLineWithSection(out sectId);
             clsEngineMES mes = new clsEngineMES();
             DateTime st = new DateTime(2027, 2, 1, 7, 0, 0);
-            mes.InsertMESRoutingStep(new scSectionsInfoProcess { OrdSectsId = sectId, RoutingWorkCenter = "WC10", RoutingNextWorkCtr = "WC20", RoutingRunTimeMin = 45, RoutingSchStartDt = st, RoutingSchFinishDt = st.AddHours(2), RoutingStatusCD = "RL" });
+            CultureInfo saved = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("en-GB"); // day before month
+            try
+            {
+                mes.InsertMESRoutingStep(new scSectionsInfoProcess { OrdSectsId = sectId, RoutingWorkCenter = "WC10", RoutingNextWorkCtr = "WC20", RoutingRunTimeMin = 45, RoutingSchStartDt = st, RoutingSchFinishDt = st.AddHours(2), RoutingStatusCD = "RL" });
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = saved;
+            }
             mes.InsertMESRoutingStep(new scSectionsInfoProcess { OrdSectsId = sectId + 100, RoutingWorkCenter = "WC99" });
 
             using (SE0085CTEntities1 db = new SE0085CTEntities1())

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using PELSALOR;
 using Xunit;
@@ -66,9 +67,43 @@ namespace PELSALOR.Tests
             Assert.Equal(new[] { "P1/WC10/2026-03-02", "P1/WC20/2026-03-02", "P1/WC30/2026-03-02", "P2/WC10/2026-03-09" }, Stored());
         }
 
-        private static void RoutingSeq(string WorkCtr, string NextWorkCtr, int QueueTm)
+        [Fact]
+        public void MESLoad_BothOverloads_StoreAFinalRecordOfANewLineOnItsOwnLineAndAssemblyLine_UnderADayFirstCulture()
         {
-            TestDatabase.Run("INSERT INTO RoutingSeq (AssemLineId, RtSeqSeries, RtSeqWorkCenter, RtSeqNextWorkCtr, RtSeqQueueTm, RtSeqLeadTm, RtSeqBaseTm, RtSeqFeatureKey) VALUES (1, 'MAIN', @p0, @p1, @p2, 0, 0, '')", WorkCtr, NextWorkCtr, QueueTm);
+            DateTime d = new DateTime(2026, 3, 2);
+            CultureInfo saved = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("en-GB");
+            try
+            {
+                clsEngineMES mes = new clsEngineMES();
+                foreach (string fo in new[] { "12345678", "55556666" })
+                {
+                    scMESUpdateFull first = Step(1, fo + "A", "WC10", d), last = Step(1, fo + "B", "WC10", d);
+                    first.hd_q2c_nbr = last.hd_q2c_nbr = fo;
+                    last.od_ln_dsply_seq_nbr = "002";
+                    last.AssemblyLineId = 2;
+                    List<scMESUpdateFull> steps = new List<scMESUpdateFull> { first, last };
+                    if (fo == "12345678")
+                        mes.MESLoad(new clsPlant().rtnPlantById(1), new scLevels { LevelId = 1, LevelAbbrv = "SWBD" }, steps, false);
+                    else
+                        mes.MESLoad(new scLevels { LevelId = 1, LevelName = "0085" }, new scLevels { LevelId = 1, LevelAbbrv = "SWBD" }, steps, false);
+                }
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = saved;
+            }
+
+            using (SE0085CTEntities1 db = new SE0085CTEntities1())
+            {
+                Assert.Equal(new[] { "12345678-001/1/12345678A", "12345678-002/2/12345678B", "55556666-001/1/55556666A", "55556666-002/2/55556666B" },
+                    db.OrderLines.ToList().Select(l => l.SEOrder.OrderFO + "-" + l.OrderLineNum + "/" + l.AssemLineId + "/" + string.Join(",", l.OrdSections.Select(s => s.OrdSectsProdNum))).OrderBy(s => s));
+            }
+        }
+
+        private static void RoutingSeq(string WorkCtr, string NextWorkCtr, int QueueTm, int BaseTm = 0)
+        {
+            TestDatabase.Run("INSERT INTO RoutingSeq (AssemLineId, RtSeqSeries, RtSeqWorkCenter, RtSeqNextWorkCtr, RtSeqQueueTm, RtSeqLeadTm, RtSeqBaseTm, RtSeqFeatureKey) VALUES (1, 'MAIN', @p0, @p1, @p2, 0, @p3, '')", WorkCtr, NextWorkCtr, QueueTm, BaseTm);
         }
 
         [Fact]
@@ -86,7 +121,7 @@ namespace PELSALOR.Tests
                 db.HolidayLists.Add(new HolidayList { HolidayDesc = "Holiday", HolidayDate = target, HolidayGroup = 1, HolidayAdjDays = 1 });
                 db.SaveChanges();
             }
-            RoutingSeq("WC10", "WC20", 0);
+            RoutingSeq("WC10", "WC20", 0, 768); // 768 / 16 / 24: 2 days of work
             RoutingSeq("WC20", "WC30", 1440);
             RoutingSeq("WC30", "", 7200);
             TestDatabase.Run("INSERT INTO mespohdr VALUES ('0085', 'SWBD', '87654321', 1, 1, '00', '01', 0, 1, 'P1')");
@@ -105,9 +140,14 @@ namespace PELSALOR.Tests
                 // WC20 ends 5 days (WC30's queue) before that, a Sunday: moved back to the Friday
                 Assert.Equal(target.AddDays(-10), steps["WC20"].RoutingSchFinishDt);
                 Assert.Equal(target.AddDays(-11), steps["WC10"].RoutingSchFinishDt);
-                Assert.Equal(target.AddDays(-11), steps["WC10"].RoutingSchStartDt);
+                Assert.Equal(target.AddDays(-13), steps["WC10"].RoutingSchStartDt);
                 Assert.Equal("WC20", steps["WC10"].RoutingNextWorkCtr);
             }
+
+            // a plant with line SWBD twice: no line to schedule, nothing changes
+            TestDatabase.Run("INSERT INTO AssemblyLine (SEPlantId, AssemLineAbbrv, AssemLineName, AssemLineActive) VALUES (1, 'SWBD', 'SWBD 2', 1)");
+            new PELSALOR.WELMELOR.DMSController().MS2();
+            Assert.Equal(3L, Convert.ToInt64(TestDatabase.Scalar("SELECT COUNT(*) FROM SectionsRouting")));
         }
     }
 }

@@ -138,8 +138,18 @@ namespace PELSALOR.Tests
             ext.PELDERIAUnfilledQty = 2;
             Assert.Equal(32764, fas.UpdatePELDERIALinesDueDate(order, ext));
             Assert.Equal(2L, Number("SELECT PELDERIAUnfilledQty FROM OrdPELDERIAExt WHERE OrderLineId = @p0", line));
+            // build required, with no due date stored: unchanged
+            TestDatabase.Run("UPDATE OrdPELDERIAExt SET OrdBuildReq = 1, PELDERIADueDt = NULL");
+            Assert.Equal(32765, fas.UpdatePELDERIALinesDueDate(order, ext));
             Ext(line, "085-77777777-001-00-01", 5, 5, 0);
             Assert.Equal(32767, fas.UpdatePELDERIALinesDueDate(order, ext));
+
+            // product line 258 on 221 is due 2 days after the line's assembly start; a line with none keeps the file's due date
+            Line("78787878");
+            order.FactoryOrderOE = ext.PELDERIAOrdNbr = "085-78787878-001-00-01";
+            ext.OrdProdLn = "258";
+            Assert.Equal(32763, fas.UpdatePELDERIALinesDueDate(order, ext));
+            Assert.Equal(Due, Convert.ToDateTime(TestDatabase.Scalar("SELECT PELDERIADueDt FROM OrdPELDERIAExt WHERE PELDERIAOrdNbr = @p0", ext.PELDERIAOrdNbr)));
         }
 
         [Fact]

@@ -16,7 +16,7 @@ namespace PELSALOR.WELMELOR
     /// </summary>
     class DatabaseConnections
     {
-        private static string ConnectionString = "Data Source=dbserver.example;Initial Catalog=SE0085CT;User Id=sa;Password=<password>;";
+        private static string ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["DatabaseConnections"].ConnectionString;
         private SqlConnection odbcConnection = new SqlConnection(ConnectionString);
 
         /// <summary>
@@ -292,9 +292,7 @@ namespace PELSALOR.WELMELOR
                                         pelderiaFab.kb_orig_due_dt = Convert.ToDateTime(row.ItemArray[columnCounter]);
                                         break;
                                     }
-                                // Only a column named "mmd_ln" fills kb_prod_ln, but the joined
-                                // query selects kb.prod_ln, so that column matches no case here.
-                                case "mmd_ln":
+                                case "prod_ln":
                                     {
                                         pelderiaFab.kb_prod_ln = Convert.ToString(row.ItemArray[columnCounter]).Trim();
                                         break;

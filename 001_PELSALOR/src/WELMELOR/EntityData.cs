@@ -28,6 +28,7 @@ using Microsoft.VisualBasic;
 			clsAssemblyLine objAssyLine = new clsAssemblyLine(r_scPlant);
 			scAssemblyLine scassyline = new scAssemblyLine();
 			scAssemblyLine r_scassyline = objAssyLine.rtnAssemblyLineByAbbrv(r_scPlant.PlantId,AssyLine);
+			if (r_scassyline == null) return;
 			clsEngineMES objMES = new clsEngineMES(r_scPlant.PlantLevel,r_scassyline.AssemLevel);
 			List<scMESUpdateFull> rtnscMESUpdates = new List<scMESUpdateFull>();
 			
@@ -56,8 +57,9 @@ using Microsoft.VisualBasic;
 						{
 							objMES.ScheduleOrder(ref rtnscMESUpdates);
 						}
-						catch
+						catch (Exception ex)
 						{
+							Console.WriteLine(workinput + " " + ex.Message);
 						}
 
 					}
@@ -112,6 +114,7 @@ using Microsoft.VisualBasic;
 			clsAssemblyLine objAssyLine = new clsAssemblyLine(r_scPlant);
 			scAssemblyLine scassyline = new scAssemblyLine();
 			scAssemblyLine r_scassyline = objAssyLine.rtnAssemblyLineByAbbrv(r_scPlant.PlantId,theAL);
+			if (r_scassyline == null) return;
 			clsEngineMES objMES = new clsEngineMES(r_scPlant.PlantLevel,r_scassyline.AssemLevel);
 			List<scMESUpdateFull> rtnscMESUpdates = new List<scMESUpdateFull>();
 			
@@ -137,7 +140,7 @@ using Microsoft.VisualBasic;
 						workinput = rtnscMESUpdates[0].hd_q2c_nbr + " " + rtnscMESUpdates[0].od_ln_dsply_seq_nbr + " " + rtnscMESUpdates[0].hd_sub_ln_itm_id + " " + DateTime.Now;
 						try
 						{
-							objMES.MESLoad(scplant, r_scassyline, rtnscMESUpdates, false, false);
+							objMES.MESLoad(r_scPlant, r_scassyline, rtnscMESUpdates, false, false);
 						}
 						catch
 						{
