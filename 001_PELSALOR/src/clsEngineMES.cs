@@ -1512,7 +1512,7 @@ namespace PELSALOR
                     {
                         foreach (scHolidays ldItem in scHolidayList)
                         {
-                            _dtHoliday.Add(ldItem.HolidayDate, ldItem);
+                            _dtHoliday[ldItem.HolidayDate] = ldItem;
                         }
                     }
                 }

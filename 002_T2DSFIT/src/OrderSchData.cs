@@ -21,7 +21,7 @@ namespace T2DS_FIT {
         /// Holidays keyed by date. The lookups below use DateTime.Date, so only keys with a
         /// midnight time ever match.
         /// </summary>
-        private Dictionary<System.DateTime, scHolidays> _dtHoliday;
+        private Dictionary<System.DateTime, scHolidays> _dtHoliday = new Dictionary<System.DateTime, scHolidays>();
 
         public OrderSchData()
         {
@@ -50,13 +50,13 @@ namespace T2DS_FIT {
                 if (_ld != null)
                 {
                     // The query is deferred: Count() runs one database query and the foreach runs
-                    // it again. Two holidays on the same date make Dictionary.Add throw.
+                    // it again. Of two holidays on the same date, the later one is kept.
                     int iCnt = _ld.Count() ;
                     if (iCnt > 0)
                     {
                         foreach (var itm in _ld)
                         {
-                            _dtHoliday.Add(itm.HolidayDate, itm);
+                            _dtHoliday[itm.HolidayDate] = itm;
 
                         }
                     }
@@ -68,13 +68,13 @@ namespace T2DS_FIT {
         }
 
         /// <summary>
-        /// Works in two passes over day offsets from EndDate. First it steps back from EndDate past
-        /// any chain of holidays, jumping from Saturday or Sunday to Friday, and shifts both dates
-        /// by that offset. Then it walks back from the new end toward the start. For each holiday
-        /// or weekend day it meets, it pushes the start one more day back, so the count of working
-        /// days in the window is kept. Example: if EndDate is a Monday holiday, i1 goes to -1,
-        /// which is Sunday, then to -3, which is Friday. If that Friday is a normal weekday, both
-        /// dates move 3 days earlier.
+        /// Works in two passes over day offsets from EndDate. First it steps back from EndDate off a
+        /// weekend and past any chain of holidays, jumping from Saturday or Sunday to Friday, and
+        /// shifts both dates by that offset. Then it walks back from the new end toward the start. For
+        /// each holiday or weekend day it meets, it pushes the start one more day back, so the count of
+        /// working days in the window is kept. Example: if EndDate is a Monday holiday, i1 goes to -1,
+        /// which is Sunday, then to -3, which is Friday. If that Friday is a normal weekday, both dates
+        /// move 3 days earlier.
         /// </summary>
         private scDateValidate ProcessWeekEndsHolidays(System.DateTime EndDate, System.DateTime StartDate)
         {
@@ -85,6 +85,15 @@ namespace T2DS_FIT {
 
             int i1 = 0;
             System.DateTime dt1 = dt.AddDays(i1).Date;
+            if (dt1.DayOfWeek == System.DayOfWeek.Saturday)
+            {
+                i1 = i1 + -1;
+            }
+            else if (dt1.DayOfWeek == System.DayOfWeek.Sunday)
+            {
+                i1 = i1 + -2;
+            }
+            dt1 = dt.AddDays(i1).Date;
 
             while (_dtHoliday.ContainsKey(dt1))
             {
@@ -191,15 +200,15 @@ namespace T2DS_FIT {
         }
 
         /// <summary>
-        /// Inner-joins SEOrders to OrderLines on OrderId and returns the ship date of the first
-        /// joined row. When the join has no rows, it returns 01/01/1901. Day and month are equal in
-        /// that string, so it parses the same in either day-month order.
+        /// Inner-joins the SEOrder of this Q2C number to its OrderLines on OrderId and returns the ship
+        /// date of the first joined row. When the join has no rows, it returns 01/01/1901. Day and
+        /// month are equal in that string, so it parses the same in either day-month order.
         /// </summary>
         private System.DateTime rtnKitStartDt(string Q2C) {
             DateTime rtn = Convert.ToDateTime("01/01/1901");
 
             using (var db = new SE0085CTEntities()) {
-                var _ks = db.SEOrders
+                var _ks = db.SEOrders.Where(fo => fo.OrderFO == Q2C)
                     .Join(db.OrderLines, fo => fo.OrderId, ol => ol.OrderId, (fo, ol) => ol.OrderLineShipDt);
                 if(_ks != null) {
                     if(_ks.Count() > 0) {

@@ -151,7 +151,8 @@ namespace PELSALOR.Tests
             Assert.Equal(wed, noHoliday.EndDate);
             Assert.Equal(new DateTime(2027, 3, 3), noHoliday.StartDate);
 
-            TestDatabase.Run("INSERT INTO HolidayList (HolidayDesc, HolidayDate, HolidayGroup, HolidayAdjDays) VALUES ('Holiday', @p0, 1, 1)", new DateTime(2027, 3, 9));
+            // the same holiday in two groups
+            TestDatabase.Run("INSERT INTO HolidayList (HolidayDesc, HolidayDate, HolidayGroup, HolidayAdjDays) VALUES ('Holiday', @p0, 1, 1), ('Holiday', @p0, 2, 1)", new DateTime(2027, 3, 9));
             clsEngineMES mes = new clsEngineMES();
             scDateValidate holiday = mes.ProcessWeekEndsHolidays(wed, fri);
             Assert.Equal(wed, holiday.EndDate);
