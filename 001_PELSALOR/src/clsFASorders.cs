@@ -95,6 +95,7 @@ namespace PELSALOR
                 if (ueUpdateProgress != null) { ueUpdateProgress(this, new System.ComponentModel.ProgressChangedEventArgs(10, UpdData)); }
                 return false;
             }
+            using StreamReader lmExportReader = srPELDERIAExport;
             bool Rtnvalue;
             clsEngineCTdB lmCT = new clsEngineCTdB();
             System.Collections.Hashtable lmIHShipFlags = new clsT2Q2CdB().getHashmdsq2ccd();
