@@ -1794,14 +1794,14 @@ namespace PELSALOR
             List<scMESBOM> ldMESUpdateList = new List<scMESBOM>();
             DataSet lds = new DataSet();
 
-            SqlConnection cn = new SqlConnection(System.Configuration.ConfigurationManager.ConnectionStrings["MES"].ConnectionString);
+            using SqlConnection cn = new SqlConnection(System.Configuration.ConfigurationManager.ConnectionStrings["MES"].ConnectionString);
             
-            SqlCommand cmd = new SqlCommand();
+            using SqlCommand cmd = new SqlCommand();
             cmd.Connection = cn;
 
             cn.Open();
 
-            SqlDataAdapter lda = new SqlDataAdapter(cmd);
+            using SqlDataAdapter lda = new SqlDataAdapter(cmd);
             lda.SelectCommand.CommandTimeout = 2000;
 
             cmd.CommandText = "SELECT DISTINCT hdr.plnt" +
