@@ -109,14 +109,6 @@ namespace T2DS_FIT {
                 }
                 dt1 = dt.AddDays(i1).Date;
             }
-            if (dt1.DayOfWeek == System.DayOfWeek.Saturday)
-            {
-                i1 = i1 + -1;
-            }
-            else if (dt1.DayOfWeek == System.DayOfWeek.Sunday)
-            {
-                i1 = i1 + -2;
-            }
 
 
             dt = dt.AddDays(i1);
