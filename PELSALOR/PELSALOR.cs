@@ -98,7 +98,7 @@ namespace PELSALOR
         public OrderLine()
         {
             // HashSet rejects the same object reference twice. Two distinct child objects with
-            // identical ids are both kept, because no Equals override appears on the shown child
+            // identical ids are both kept, because no Equals override appears on the child
             // classes.
             this.OrdPELDERIAExts = new System.Collections.Generic.HashSet<PELSALOR.OrdPELDERIAExt>();
             this.OrdSections = new System.Collections.Generic.HashSet<PELSALOR.OrdSection>();
