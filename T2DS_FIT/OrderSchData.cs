@@ -72,7 +72,7 @@ namespace T2DS_FIT {
         /// weekend and past any chain of holidays, jumping from Saturday or Sunday to Friday, and
         /// shifts both dates by that offset. Then it walks back from the new end toward the start. For
         /// each holiday or weekend day it meets, it pushes the start one more day back, so the count of
-        /// working days in the window is kept. Example: if EndDate is a Monday holiday, i1 goes to -1,
+        /// working days in the window is kept. Example: if EndDate is a Monday holiday, iOffset goes to -1,
         /// which is Sunday, then to -3, which is Friday. If that Friday is a normal weekday, both dates
         /// move 3 days earlier.
         /// </summary>
@@ -80,85 +80,85 @@ namespace T2DS_FIT {
         {
             scDateValidate rtn = new scDateValidate();
 
-            System.DateTime dt = EndDate;
-            System.DateTime dt2 = StartDate;
+            System.DateTime dtEnd = EndDate;
+            System.DateTime dtStart = StartDate;
 
-            int i1 = 0;
-            System.DateTime dt1 = dt.AddDays(i1).Date;
-            if (dt1.DayOfWeek == System.DayOfWeek.Saturday)
+            int iOffset = 0;
+            System.DateTime dtDay = dtEnd.AddDays(iOffset).Date;
+            if (dtDay.DayOfWeek == System.DayOfWeek.Saturday)
             {
-                i1 = i1 + -1;
+                iOffset = iOffset + -1;
             }
-            else if (dt1.DayOfWeek == System.DayOfWeek.Sunday)
+            else if (dtDay.DayOfWeek == System.DayOfWeek.Sunday)
             {
-                i1 = i1 + -2;
+                iOffset = iOffset + -2;
             }
-            dt1 = dt.AddDays(i1).Date;
+            dtDay = dtEnd.AddDays(iOffset).Date;
 
-            while (_dtHoliday.ContainsKey(dt1))
+            while (_dtHoliday.ContainsKey(dtDay))
             {
-                i1 = i1 + -1;
-                dt1 = dt.AddDays(i1).Date;
-                if (dt1.DayOfWeek == System.DayOfWeek.Saturday)
+                iOffset = iOffset + -1;
+                dtDay = dtEnd.AddDays(iOffset).Date;
+                if (dtDay.DayOfWeek == System.DayOfWeek.Saturday)
                 {
-                    i1 = i1 + -1;
+                    iOffset = iOffset + -1;
                 }
-                else if (dt1.DayOfWeek == System.DayOfWeek.Sunday)
+                else if (dtDay.DayOfWeek == System.DayOfWeek.Sunday)
                 {
-                    i1 = i1 + -2;
+                    iOffset = iOffset + -2;
                 }
-                dt1 = dt.AddDays(i1).Date;
+                dtDay = dtEnd.AddDays(iOffset).Date;
             }
 
 
-            dt = dt.AddDays(i1);
-            dt2 = dt2.AddDays(i1);
+            dtEnd = dtEnd.AddDays(iOffset);
+            dtStart = dtStart.AddDays(iOffset);
 
-            // Second pass: the offset starts again at the shifted end date, and dt2 moves back
+            // Second pass: the offset starts again at the shifted end date, and dtStart moves back
             // together with each skipped day.
-            i1 = 0;
-            dt1 = dt.AddDays(i1).Date;
-            while (dt1 > dt2)
+            iOffset = 0;
+            dtDay = dtEnd.AddDays(iOffset).Date;
+            while (dtDay > dtStart)
             {
-                dt1 = dt.AddDays(i1).Date;
+                dtDay = dtEnd.AddDays(iOffset).Date;
 
-                while (_dtHoliday.ContainsKey(dt1))
+                while (_dtHoliday.ContainsKey(dtDay))
                 {
-                    dt2 = dt2.AddDays(-1);
-                    i1 = i1 + -1;
-                    dt1 = dt.AddDays(i1).Date;
-                    if (dt1.DayOfWeek == System.DayOfWeek.Saturday)
+                    dtStart = dtStart.AddDays(-1);
+                    iOffset = iOffset + -1;
+                    dtDay = dtEnd.AddDays(iOffset).Date;
+                    if (dtDay.DayOfWeek == System.DayOfWeek.Saturday)
                     {
-                        dt2 = dt2.AddDays(-1);
-                        i1 = i1 + -1;
+                        dtStart = dtStart.AddDays(-1);
+                        iOffset = iOffset + -1;
                     }
-                    else if (dt1.DayOfWeek == System.DayOfWeek.Sunday)
+                    else if (dtDay.DayOfWeek == System.DayOfWeek.Sunday)
                     {
-                        dt2 = dt2.AddDays(-2);
-                        i1 = i1 + -2;
+                        dtStart = dtStart.AddDays(-2);
+                        iOffset = iOffset + -2;
                     }
-                    dt1 = dt.AddDays(i1).Date;
+                    dtDay = dtEnd.AddDays(iOffset).Date;
                 }
-                if (dt1.DayOfWeek == System.DayOfWeek.Saturday)
+                if (dtDay.DayOfWeek == System.DayOfWeek.Saturday)
                 {
-                    dt2 = dt2.AddDays(-1);
-                    i1 = i1 + -1;
+                    dtStart = dtStart.AddDays(-1);
+                    iOffset = iOffset + -1;
 
                 }
-                else if (dt1.DayOfWeek == System.DayOfWeek.Sunday)
+                else if (dtDay.DayOfWeek == System.DayOfWeek.Sunday)
                 {
-                    dt2 = dt2.AddDays(-2);
-                    i1 = i1 + -2;
+                    dtStart = dtStart.AddDays(-2);
+                    iOffset = iOffset + -2;
                 }
                 else
                 {
-                    i1 = i1 + -1;
+                    iOffset = iOffset + -1;
                 }
 
 
             }
-            rtn.EndDate = dt;
-            rtn.StartDate = dt2;
+            rtn.EndDate = dtEnd;
+            rtn.StartDate = dtStart;
 
             return rtn;
         }
