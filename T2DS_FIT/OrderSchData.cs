@@ -34,9 +34,9 @@ namespace T2DS_FIT {
             {
                 // Only holidays after the date 90 days before today are loaded, so a window
                 // reaching further back will not see older holidays.
-                var d1 = System.DateTime.Today.AddDays(-90);
-                var _ld = (from h in db.HolidayLists
-                           where h.HolidayDate > d1
+                var dtCutoff = System.DateTime.Today.AddDays(-90);
+                var ldHolidays = (from h in db.HolidayLists
+                           where h.HolidayDate > dtCutoff
                            select new scHolidays
                            {
                                HolidayId = h.HolidayId,
@@ -47,14 +47,13 @@ namespace T2DS_FIT {
                            }
                            );
 
-                if (_ld != null)
+                if (ldHolidays != null)
                 {
                     // The query is deferred: Count() runs one database query and the foreach runs
                     // it again. Of two holidays on the same date, the later one is kept.
-                    int iCnt = _ld.Count() ;
-                    if (iCnt > 0)
+                    if (ldHolidays.Count() > 0)
                     {
-                        foreach (var itm in _ld)
+                        foreach (var itm in ldHolidays)
                         {
                             _dtHoliday[itm.HolidayDate] = itm;
 
@@ -172,7 +171,7 @@ namespace T2DS_FIT {
             Dictionary<string, System.DateTime> rtn = new Dictionary<string, System.DateTime>();
 
             using (var db = new SE0085CTEntities()) {
-                var _ks = (from kt in db.OrderKitStartDtVws
+                var ldKitStarts = (from kt in db.OrderKitStartDtVws
                            select new scOrderKitStart
                            {
                                AssyLine = kt.AssyLine,
@@ -181,9 +180,9 @@ namespace T2DS_FIT {
                                KitStartDt = (DateTime)kt.KitStartDt
                            }
                         );
-                if (_ks != null) {
-                    if (_ks.Count() > 0) {
-                        rtn = _ks.ToDictionary(t => t.Q2C, t => t.KitStartDt);
+                if (ldKitStarts != null) {
+                    if (ldKitStarts.Count() > 0) {
+                        rtn = ldKitStarts.ToDictionary(t => t.Q2C, t => t.KitStartDt);
                     }
                 }
             }
@@ -200,11 +199,11 @@ namespace T2DS_FIT {
             DateTime rtn = Convert.ToDateTime("01/01/1901");
 
             using (var db = new SE0085CTEntities()) {
-                var _ks = db.SEOrders.Where(fo => fo.OrderFO == Q2C)
+                var ldShipDts = db.SEOrders.Where(fo => fo.OrderFO == Q2C)
                     .Join(db.OrderLines, fo => fo.OrderId, ol => ol.OrderId, (fo, ol) => ol.OrderLineShipDt);
-                if(_ks != null) {
-                    if(_ks.Count() > 0) {
-                        rtn = (DateTime)_ks.First();
+                if(ldShipDts != null) {
+                    if(ldShipDts.Count() > 0) {
+                        rtn = (DateTime)ldShipDts.First();
                     }
                 }
             }
