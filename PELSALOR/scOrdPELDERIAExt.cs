@@ -24,128 +24,96 @@ namespace PELSALOR
 
         public int OrdPELDERIAExtId
         {
-            get { int functionReturnValue = default(int);
-                functionReturnValue = _OrdPELDERIAExtId;
-                return functionReturnValue; }
+            get { return _OrdPELDERIAExtId; }
             set { _OrdPELDERIAExtId = value; }
         }
 
         public int OrderLineId
         {
-            get { int functionReturnValue = default(int);
-                functionReturnValue = _OrderLineId;
-                return functionReturnValue; }
+            get { return _OrderLineId; }
             set { _OrderLineId = value; }
         }
 
         public string PELDERIAOrdNbr
         {
-            get { string functionReturnValue = default(string);
-                functionReturnValue = _PELDERIAOrdNbr;
-                return functionReturnValue; }
+            get { return _PELDERIAOrdNbr; }
             set { _PELDERIAOrdNbr = value; }
         }
 
         public string PELDERIAAsmblLn
         {
-            get { string functionReturnValue = default(string);
-                functionReturnValue = _PELDERIAAsmblLn;
-                return functionReturnValue; }
+            get { return _PELDERIAAsmblLn; }
             set { _PELDERIAAsmblLn = value; }
         }
 
         public string PELDERIAWorkCtr
         {
-            get { string functionReturnValue = default(string);
-                functionReturnValue = _PELDERIAWorkCtr;
-                return functionReturnValue; }
+            get { return _PELDERIAWorkCtr; }
             set { _PELDERIAWorkCtr = value; }
         }
 
         public int PELDERIAOrdQty
         {
-            get { int functionReturnValue = default(int);
-                functionReturnValue = _PELDERIAOrdQty;
-                return functionReturnValue; }
+            get { return _PELDERIAOrdQty; }
             set { _PELDERIAOrdQty = value; }
         }
 
         public int PELDERIAUnfilledQty
         {
-            get { int functionReturnValue = default(int);
-                functionReturnValue = _PELDERIAUnfilledQty;
-                return functionReturnValue; }
+            get { return _PELDERIAUnfilledQty; }
             set { _PELDERIAUnfilledQty = value; }
         }
 
         public int PELDERIACmplQty
         {
-            get { int functionReturnValue = default(int);
-                functionReturnValue = _PELDERIACmplQty;
-                return functionReturnValue; }
+            get { return _PELDERIACmplQty; }
             set { _PELDERIACmplQty = value; }
         }
 
         public DateTime PELDERIADueDt
         {
-            get { DateTime functionReturnValue = default(DateTime);
-                functionReturnValue = _PELDERIADueDt;
-                return functionReturnValue; }
+            get { return _PELDERIADueDt; }
             set { _PELDERIADueDt = value; }
         }
 
         public string PELDERIADueDtShort
         {
-            get { string functionReturnValue = default(string);
-                functionReturnValue = _PELDERIADueDt.ToString("MM/dd/yyyy");
-                return functionReturnValue; }
+            get { return _PELDERIADueDt.ToString("MM/dd/yyyy"); }
         }
 
         public int PELDERIAPrgrsPnt
         {
-            get { int functionReturnValue = default(int);
-                functionReturnValue = _PELDERIAPrgrsPnt;
-                return functionReturnValue; }
+            get { return _PELDERIAPrgrsPnt; }
             set { _PELDERIAPrgrsPnt = value; }
         }
 
         public string OrdCatlgNbr
         {
-            get { string functionReturnValue = default(string);
-                functionReturnValue = _OrdCatlgNbr;
-                return functionReturnValue; }
+            get { return _OrdCatlgNbr; }
             set { _OrdCatlgNbr = value; }
         }
 
         public string OrdMfgPartNbr
         {
-            get { string functionReturnValue = default(string);
-                functionReturnValue = _OrdMfgPartNbr;
-                return functionReturnValue; }
+            get { return _OrdMfgPartNbr; }
             set { _OrdMfgPartNbr = value; }
         }
 
         public string OrdCdDesc
         {
-            get { string functionReturnValue = default(string);
-                functionReturnValue = _OrdCdDesc;
-                return functionReturnValue; }
+            get { return _OrdCdDesc; }
             set { _OrdCdDesc = value; }
         }
 
         public string OrdProdLn
         {
-            get { string functionReturnValue = default(string);
-                functionReturnValue = _OrdProdLn;
-                return functionReturnValue; }
+            get { return _OrdProdLn; }
             set { _OrdProdLn = value; }
         }
 
         public int OrdBldTimeSec
         {
-            get { int functionReturnValue = default(int);
-                functionReturnValue = _OrdBldTimeSec;
-                return functionReturnValue; }
+            get { return _OrdBldTimeSec; }
             set { _OrdBldTimeSec = value; }
         }
 

@@ -17,65 +17,49 @@ namespace PELSALOR
 
         public int OrdPELDERIAExtDtlId
         {
-            get { int functionReturnValue = default(int);
-                functionReturnValue = _OrdPELDERIAExtDtlId;
-                return functionReturnValue; }
+            get { return _OrdPELDERIAExtDtlId; }
             set { _OrdPELDERIAExtDtlId = value; }
         }
 
         public int OrdPELDERIAExtId
         {
-            get { int functionReturnValue = default(int);
-                functionReturnValue = _OrdPELDERIAExtId;
-                return functionReturnValue; }
+            get { return _OrdPELDERIAExtId; }
             set { _OrdPELDERIAExtId = value; }
         }
 
         public bool OrdBldRequest
         {
-            get { bool functionReturnValue = default(bool);
-                functionReturnValue = _OrdBldRequest;
-                return functionReturnValue; }
+            get { return _OrdBldRequest; }
             set { _OrdBldRequest = value; }
         }
 
         public DateTime OrdBldRequestedDt
         {
-            get { DateTime functionReturnValue = default(DateTime);
-                functionReturnValue = _OrdBldRequestedDt;
-                return functionReturnValue; }
+            get { return _OrdBldRequestedDt; }
             set { _OrdBldRequestedDt = value; }
         }
 
         public DateTime OrdBldRequiredDt
         {
-            get { DateTime functionReturnValue = default(DateTime);
-                functionReturnValue = _OrdBldRequiredDt;
-                return functionReturnValue; }
+            get { return _OrdBldRequiredDt; }
             set { _OrdBldRequiredDt = value; }
         }
 
         public int OrdBldReqShipSpt
         {
-            get { int functionReturnValue = default(int);
-                functionReturnValue = _OrdBldReqShipSpt;
-                return functionReturnValue; }
+            get { return _OrdBldReqShipSpt; }
             set { _OrdBldReqShipSpt = value; }
         }
 
         public int OrdSectsId
         {
-            get { int functionReturnValue = default(int);
-                functionReturnValue = _OrdSectsId;
-                return functionReturnValue; }
+            get { return _OrdSectsId; }
             set { _OrdSectsId = value; }
         }
 
         public int OrdBldReqSectQty
         {
-            get { int functionReturnValue = default(int);
-                functionReturnValue = _OrdBldReqSectQty;
-                return functionReturnValue; }
+            get { return _OrdBldReqSectQty; }
             set { _OrdBldReqSectQty = value; }
         }
 

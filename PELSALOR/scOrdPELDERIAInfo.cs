@@ -35,128 +35,96 @@ namespace PELSALOR
 
         public int OrdPELDERIAExtId
         {
-            get { int functionReturnValue = default(int);
-                functionReturnValue = _OrdPELDERIAExtId;
-                return functionReturnValue; }
+            get { return _OrdPELDERIAExtId; }
             set { _OrdPELDERIAExtId = value; }
         }
 
         public string PELDERIAOrdNbr
         {
-            get { string functionReturnValue = default(string);
-                functionReturnValue = _PELDERIAOrdNbr;
-                return functionReturnValue; }
+            get { return _PELDERIAOrdNbr; }
             set { _PELDERIAOrdNbr = value; }
         }
 
         public string PELDERIAAsmblLn
         {
-            get { string functionReturnValue = default(string);
-                functionReturnValue = _PELDERIAAsmblLn;
-                return functionReturnValue; }
+            get { return _PELDERIAAsmblLn; }
             set { _PELDERIAAsmblLn = value; }
         }
 
         public string PELDERIAWorkCtr
         {
-            get { string functionReturnValue = default(string);
-                functionReturnValue = _PELDERIAWorkCtr;
-                return functionReturnValue; }
+            get { return _PELDERIAWorkCtr; }
             set { _PELDERIAWorkCtr = value; }
         }
 
         public int PELDERIAOrdQty
         {
-            get { int functionReturnValue = default(int);
-                functionReturnValue = _PELDERIAOrdQty;
-                return functionReturnValue; }
+            get { return _PELDERIAOrdQty; }
             set { _PELDERIAOrdQty = value; }
         }
 
         public int PELDERIAUnfilledQty
         {
-            get { int functionReturnValue = default(int);
-                functionReturnValue = _PELDERIAUnfilledQty;
-                return functionReturnValue; }
+            get { return _PELDERIAUnfilledQty; }
             set { _PELDERIAUnfilledQty = value; }
         }
 
         public int PELDERIACmplQty
         {
-            get { int functionReturnValue = default(int);
-                functionReturnValue = _PELDERIACmplQty;
-                return functionReturnValue; }
+            get { return _PELDERIACmplQty; }
             set { _PELDERIACmplQty = value; }
         }
 
         public DateTime PELDERIADueDt
         {
-            get { DateTime functionReturnValue = default(DateTime);
-                functionReturnValue = _PELDERIADueDt;
-                return functionReturnValue; }
+            get { return _PELDERIADueDt; }
             set { _PELDERIADueDt = value; }
         }
 
         public string PELDERIADueDtShort
         {
-            get { string functionReturnValue = default(string);
-                functionReturnValue = _PELDERIADueDt.ToString("MM/dd/yyyy");
-                return functionReturnValue; }
+            get { return _PELDERIADueDt.ToString("MM/dd/yyyy"); }
         }
 
         public int PELDERIAPrgrsPnt
         {
-            get { int functionReturnValue = default(int);
-                functionReturnValue = _PELDERIAPrgrsPnt;
-                return functionReturnValue; }
+            get { return _PELDERIAPrgrsPnt; }
             set { _PELDERIAPrgrsPnt = value; }
         }
 
         public string OrdCatlgNbr
         {
-            get { string functionReturnValue = default(string);
-                functionReturnValue = _OrdCatlgNbr;
-                return functionReturnValue; }
+            get { return _OrdCatlgNbr; }
             set { _OrdCatlgNbr = value; }
         }
 
         public string OrdMfgPartNbr
         {
-            get { string functionReturnValue = default(string);
-                functionReturnValue = _OrdMfgPartNbr;
-                return functionReturnValue; }
+            get { return _OrdMfgPartNbr; }
             set { _OrdMfgPartNbr = value; }
         }
 
         public string OrdCdDesc
         {
-            get { string functionReturnValue = default(string);
-                functionReturnValue = _OrdCdDesc;
-                return functionReturnValue; }
+            get { return _OrdCdDesc; }
             set { _OrdCdDesc = value; }
         }
 
         public string OrdProdLn
         {
-            get { string functionReturnValue = default(string);
-                functionReturnValue = _OrdProdLn;
-                return functionReturnValue; }
+            get { return _OrdProdLn; }
             set { _OrdProdLn = value; }
         }
 
         public bool OrdBuildReq
         {
-            get { bool functionReturnValue = default(bool);
-                functionReturnValue = _OrdBuildReq;
-                return functionReturnValue; }
+            get { return _OrdBuildReq; }
             set { _OrdBuildReq = value; }
         }
 
         public DateTime OrdBldReqDt
         {
-            get { DateTime functionReturnValue = default(DateTime);
-                functionReturnValue = _OrdBldReqDt;
-                return functionReturnValue; }
+            get { return _OrdBldReqDt; }
             set { _OrdBldReqDt = value; }
         }
 
@@ -169,89 +137,67 @@ namespace PELSALOR
 
         public int OrdBldReqSect
         {
-            get { int functionReturnValue = default(int);
-                functionReturnValue = _OrdBldReqSect;
-                return functionReturnValue; }
+            get { return _OrdBldReqSect; }
             set { _OrdBldReqSect = value; }
         }
 
         public int OrdBldTimeSec
         {
-            get { int functionReturnValue = default(int);
-                functionReturnValue = _OrdBldTimeSec;
-                return functionReturnValue; }
+            get { return _OrdBldTimeSec; }
             set { _OrdBldTimeSec = value; }
         }
 
         public int OrdPELDERIAExtDtlId
         {
-            get { int functionReturnValue = default(int);
-                functionReturnValue = _OrdPELDERIAExtDtlId;
-                return functionReturnValue; }
+            get { return _OrdPELDERIAExtDtlId; }
             set { _OrdPELDERIAExtDtlId = value; }
         }
 
         public bool OrdBldRequest
         {
-            get { bool functionReturnValue = default(bool);
-                functionReturnValue = _OrdBldRequest;
-                return functionReturnValue; }
+            get { return _OrdBldRequest; }
             set { _OrdBldRequest = value; }
         }
 
         public DateTime OrdBldRequestedDt
         {
-            get { DateTime functionReturnValue = default(DateTime);
-                functionReturnValue = _OrdBldRequestedDt;
-                return functionReturnValue; }
+            get { return _OrdBldRequestedDt; }
             set { _OrdBldRequestedDt = value; }
         }
 
         public DateTime OrdBldRequiredDt
         {
-            get { DateTime functionReturnValue = default(DateTime);
-                functionReturnValue = _OrdBldRequiredDt;
-                return functionReturnValue; }
+            get { return _OrdBldRequiredDt; }
             set { _OrdBldRequiredDt = value; }
         }
 
         public int OrdBldReqShipSpt
         {
-            get { int functionReturnValue = default(int);
-                functionReturnValue = _OrdBldReqShipSpt;
-                return functionReturnValue; }
+            get { return _OrdBldReqShipSpt; }
             set { _OrdBldReqShipSpt = value; }
         }
 
         public int OrdSectsId
         {
-            get { int functionReturnValue = default(int);
-                functionReturnValue = _OrdSectsId;
-                return functionReturnValue; }
+            get { return _OrdSectsId; }
             set { _OrdSectsId = value; }
         }
 
         public int OrdSectsNum
         {
-            get { int functionReturnValue = default(int);
-                functionReturnValue = _OrdSectsNum;
-                return functionReturnValue; }
+            get { return _OrdSectsNum; }
             set { _OrdSectsNum = value; }
         }
 
         public int OrdBldReqSectQty
         {
-            get { int functionReturnValue = default(int);
-                functionReturnValue = _OrdBldReqSectQty;
-                return functionReturnValue; }
+            get { return _OrdBldReqSectQty; }
             set { _OrdBldReqSectQty = value; }
         }
 
         public DateTime OrdBldCompleteDt
         {
-            get { DateTime functionReturnValue = default(DateTime);
-                functionReturnValue = _OrdBldCompleteDt;
-                return functionReturnValue; }
+            get { return _OrdBldCompleteDt; }
             set { _OrdBldCompleteDt = value; }
         }
 

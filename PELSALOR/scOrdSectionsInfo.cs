@@ -16,57 +16,43 @@ namespace PELSALOR
 
         public int OrdSectsId
         {
-            get { int functionReturnValue = default(int);
-                functionReturnValue = _OrdSectsId;
-                return functionReturnValue; }
+            get { return _OrdSectsId; }
             set { _OrdSectsId = value; }
         }
 
         public int OrdShipSplt
         {
-            get { int functionReturnValue = default(int);
-                functionReturnValue = _OrdShipSplt;
-                return functionReturnValue; }
+            get { return _OrdShipSplt; }
             set { _OrdShipSplt = value; }
         }
 
         public int OrdSectsNum
         {
-            get { int functionReturnValue = default(int);
-                functionReturnValue = _OrdSectsNum;
-                return functionReturnValue; }
+            get { return _OrdSectsNum; }
             set { _OrdSectsNum = value; }
         }
 
         public string OrdSectsProdNum
         {
-            get { string functionReturnValue = default(string);
-                functionReturnValue = _OrdSectsProdNum;
-                return functionReturnValue; }
+            get { return _OrdSectsProdNum; }
             set { _OrdSectsProdNum = value; }
         }
 
         public string OrdSectsCryptRt
         {
-            get { string functionReturnValue = default(string);
-                functionReturnValue = _OrdSectsCryptRt;
-                return functionReturnValue; }
+            get { return _OrdSectsCryptRt; }
             set { _OrdSectsCryptRt = value; }
         }
 
         public DateTime OrdSectsRelMfg
         {
-            get { DateTime functionReturnValue = default(DateTime);
-                functionReturnValue = _OrdSectsRelMfg;
-                return functionReturnValue; }
+            get { return _OrdSectsRelMfg; }
             set { _OrdSectsRelMfg = value; }
         }
 
         public string OrdSectsCurrWorkCtr
         {
-            get { string functionReturnValue = default(string);
-                functionReturnValue = _OrdSectsCurrWorkCtr;
-                return functionReturnValue; }
+            get { return _OrdSectsCurrWorkCtr; }
             set { _OrdSectsCurrWorkCtr = value; }
         }
 
