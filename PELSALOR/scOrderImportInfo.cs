@@ -10,40 +10,30 @@ namespace PELSALOR
 
         public int SEPlantId
         {
-            get { int functionReturnValue = default(int);
-                functionReturnValue = _SEPlant.PlantId;
-                return functionReturnValue; }
+            get { return _SEPlant.PlantId; }
             set { _SEPlant.PlantId = value; }
         }
 
         public scPlants SEPlant
         {
-            get { scPlants functionReturnValue = default(scPlants);
-                functionReturnValue = _SEPlant;
-                return functionReturnValue; }
+            get { return _SEPlant; }
             set { _SEPlant = value; }
         }
         public int AssemblyLineId
         {
-            get { int functionReturnValueA = default(int);
-                functionReturnValueA = _AssemblyLine.LevelId;
-                return functionReturnValueA; }
+            get { return _AssemblyLine.LevelId; }
             set { _AssemblyLine.LevelId = value; }
         }
 
         public scLevels AssemblyLine
         {
-            get { scLevels functionReturnValueA = default(scLevels);
-                functionReturnValueA = _AssemblyLine;
-                return functionReturnValueA; }
+            get { return _AssemblyLine; }
             set { _AssemblyLine = value; }
         }
 
         public string AssemblyLineAbbrv
         {
-            get { string functionReturnValueA = default(string);
-                functionReturnValueA = _AssemblyLine.LevelAbbrv;
-                return functionReturnValueA; }
+            get { return _AssemblyLine.LevelAbbrv; }
         }
 
         // OrdersInfo 
@@ -61,40 +51,30 @@ namespace PELSALOR
 
         public int OrderId
         {
-            get { int functionReturnValue = default(int);
-                functionReturnValue = _OrderId;
-                return functionReturnValue; }
+            get { return _OrderId; }
             set { _OrderId = value; }
         }
 
         public string OrderFO
         {
-            get { string functionReturnValue = default(string);
-                functionReturnValue = _OrderFO;
-                return functionReturnValue; }
+            get { return _OrderFO; }
             set { _OrderFO = value; }
         }
 
         public string FOLineSLSS
         {
-            get { string functionReturnValue = default(string);
-                functionReturnValue = _OrderFO + _OrderLineNum + _OrderLineSL + _OrderLineSS;
-                return functionReturnValue; }
+            get { return _OrderFO + _OrderLineNum + _OrderLineSL + _OrderLineSS; }
         }
 
         public string OrderJobName
         {
-            get { string functionReturnValue = default(string);
-                functionReturnValue = _OrderJobName;
-                return functionReturnValue; }
+            get { return _OrderJobName; }
             set { _OrderJobName = value; }
         }
 
         public string OrderPurchaser
         {
-            get { string functionReturnValue = default(string);
-                functionReturnValue = _OrderPurchaser;
-                return functionReturnValue; }
+            get { return _OrderPurchaser; }
             set { _OrderPurchaser = value; }
         }
 
@@ -119,73 +99,55 @@ namespace PELSALOR
 
         public string OrderLineDesc1
         {
-            get { string functionReturnValue = default(string);
-                functionReturnValue = _OrderLineDesc1;
-                return functionReturnValue; }
+            get { return _OrderLineDesc1; }
             set { _OrderLineDesc1 = value; }
         }
         public string OrderLineNum
         {
-            get { string functionReturnValue = default(string);
-                functionReturnValue = _OrderLineNum;
-                return functionReturnValue; }
+            get { return _OrderLineNum; }
             set { _OrderLineNum = value; }
 
         }
 
         public int OrderLineQty
         {
-            get { int functionReturnValue = default(int);
-                functionReturnValue = _OrderLineQty;
-                return functionReturnValue; }
+            get { return _OrderLineQty; }
             set { _OrderLineQty = value; }
         }
 
         public string OrderLineSS
         {
-            get { string functionReturnValue = default(string);
-                functionReturnValue = _OrderLineSS;
-                return functionReturnValue; }
+            get { return _OrderLineSS; }
             set { _OrderLineSS = value; }
         }
 
         public string OrderLineSL
         {
-            get { string functionReturnValue = default(string);
-                functionReturnValue = _OrderLineSL;
-                return functionReturnValue; }
+            get { return _OrderLineSL; }
             set { _OrderLineSL = value; }
         }
 
         public DateTime OrderLineTargetDt
         {
-            get { DateTime functionReturnValue = default(DateTime);
-                functionReturnValue = _OrderLineTargetDt;
-                return functionReturnValue; }
+            get { return _OrderLineTargetDt; }
             set { _OrderLineTargetDt = value; }
         }
 
         public DateTime OrderLineShipDt
         {
-            get { DateTime functionReturnValue = default(DateTime);
-                functionReturnValue = _OrderLineShipDt;
-                return functionReturnValue; }
+            get { return _OrderLineShipDt; }
             set { _OrderLineShipDt = value; }
         }
 
         public DateTime OrderLineShippedDt
         {
-            get { DateTime functionReturnValue = default(DateTime);
-                functionReturnValue = _OrderLineShippedDt;
-                return functionReturnValue; }
+            get { return _OrderLineShippedDt; }
             set { _OrderLineShippedDt = value; }
         }
 
         public bool OrderLineShipped
         {
-            get { bool functionReturnValue = default(bool);
-                functionReturnValue = _OrderLineShipped;
-                return functionReturnValue; }
+            get { return _OrderLineShipped; }
             set { _OrderLineShipped = value; }
         }
 
@@ -204,25 +166,19 @@ namespace PELSALOR
 
         public int OrdSectsId
         {
-            get { int functionReturnValue = default(int);
-                functionReturnValue = _OrdSectsId;
-                return functionReturnValue; }
+            get { return _OrdSectsId; }
             set { _OrdSectsId = value; }
         }
 
         public int OrdSectsNum
         {
-            get { int functionReturnValue = default(int);
-                functionReturnValue = _OrdSectsNum;
-                return functionReturnValue; }
+            get { return _OrdSectsNum; }
             set { _OrdSectsNum = value; }
         }
 
         public int OrdSectsCnt
         {
-            get { int functionReturnValue = default(int);
-                functionReturnValue = _OrdSectsCnt;
-                return functionReturnValue; }
+            get { return _OrdSectsCnt; }
             set { _OrdSectsCnt = value; }
         }
 

@@ -18,73 +18,55 @@ namespace PELSALOR
 
         public int OrderLineCmtId
         {
-            get { int functionReturnValue = default(int);
-                functionReturnValue = _OrderLineCmtId;
-                return functionReturnValue; }
+            get { return _OrderLineCmtId; }
             set { _OrderLineCmtId = value; }
         }
 
         public int OrderLineId
         {
-            get { int functionReturnValue = default(int);
-                functionReturnValue = _OrderLineId;
-                return functionReturnValue; }
+            get { return _OrderLineId; }
             set { _OrderLineId = value; }
         }
 
         public string OrderLineComment
         {
-            get { string functionReturnValue = default(string);
-                functionReturnValue = _OrderLineComment;
-                return functionReturnValue; }
+            get { return _OrderLineComment; }
             set { _OrderLineComment = value; }
         }
 
         public DateTime OrderLineCmtUpdDt
         {
-            get { DateTime functionReturnValue = default(DateTime);
-                functionReturnValue = _OrderLineCmtUpdDt;
-                return functionReturnValue; }
+            get { return _OrderLineCmtUpdDt; }
             set { _OrderLineCmtUpdDt = value; }
         }
 
         public bool OrderLineCmtFwUpFlag
         {
-            get { bool functionReturnValue = default(bool);
-                functionReturnValue = _OrderLineCmtFwUpFlag;
-                return functionReturnValue; }
+            get { return _OrderLineCmtFwUpFlag; }
             set { _OrderLineCmtFwUpFlag = value; }
         }
 
         public DateTime OrderLineCmtFwUpDt
         {
-            get { DateTime functionReturnValue = default(DateTime);
-                functionReturnValue = _OrderLineCmtFwUpDt;
-                return functionReturnValue; }
+            get { return _OrderLineCmtFwUpDt; }
             set { _OrderLineCmtFwUpDt = value; }
         }
 
         public int OrderLineCmtFwUpTypeId
         {
-            get { int functionReturnValue = default(int);
-                functionReturnValue = _OrderLineCmtFwUpTypeId;
-                return functionReturnValue; }
+            get { return _OrderLineCmtFwUpTypeId; }
             set { _OrderLineCmtFwUpTypeId = value; }
         }
 
         public int OrderLineCmtFwUpAssocId
         {
-            get { int functionReturnValue = default(int);
-                functionReturnValue = _OrderLineCmtFwUpAssocId;
-                return functionReturnValue; }
+            get { return _OrderLineCmtFwUpAssocId; }
             set { _OrderLineCmtFwUpAssocId = value; }
         }
 
         public int OrderLineUpdAssocId
         {
-            get { int functionReturnValue = default(int);
-                functionReturnValue = _OrderLineUpdAssocId;
-                return functionReturnValue; }
+            get { return _OrderLineUpdAssocId; }
             set { _OrderLineUpdAssocId = value; }
         }
 

@@ -28,9 +28,7 @@ namespace PELSALOR
 
         public int OrderLineStatId
         {
-            get { int functionReturnValue = default(int);
-                functionReturnValue = _OrderLineStatId;
-                return functionReturnValue; }
+            get { return _OrderLineStatId; }
             set { _OrderLineStatId = value; }
         }
 
@@ -43,9 +41,7 @@ namespace PELSALOR
 
         public int OrderLineId
         {
-            get { int functionReturnValue = default(int);
-                functionReturnValue = _OrderLineId;
-                return functionReturnValue; }
+            get { return _OrderLineId; }
             set { _OrderLineId = value; }
         }
 
@@ -58,9 +54,7 @@ namespace PELSALOR
 
         public int OrdSectsId
         {
-            get { int functionReturnValue = default(int);
-                functionReturnValue = _OrdSectsId;
-                return functionReturnValue; }
+            get { return _OrdSectsId; }
             set { _OrdSectsId = value; }
         }
 
@@ -73,9 +67,7 @@ namespace PELSALOR
 
         public string OrderLineStatus
         {
-            get { string functionReturnValue = default(string);
-                functionReturnValue = _OrderLinestatus;
-                return functionReturnValue; }
+            get { return _OrderLinestatus; }
             set { _OrderLinestatus = value; }
         }
 
@@ -88,9 +80,7 @@ namespace PELSALOR
 
         public DateTime OrderLineStatUpdDt
         {
-            get { DateTime functionReturnValue = default(DateTime);
-                functionReturnValue = _OrderLineStatUpdDt;
-                return functionReturnValue; }
+            get { return _OrderLineStatUpdDt; }
             set { _OrderLineStatUpdDt = value; }
         }
 
@@ -103,9 +93,7 @@ namespace PELSALOR
 
         public bool OrderLineStatFwUpFlag
         {
-            get { bool functionReturnValue = default(bool);
-                functionReturnValue = _OrderLineStatFwUpFlag;
-                return functionReturnValue; }
+            get { return _OrderLineStatFwUpFlag; }
             set { _OrderLineStatFwUpFlag = value; }
         }
 
@@ -118,9 +106,7 @@ namespace PELSALOR
 
         public DateTime OrderLineStatFwUpDt
         {
-            get { DateTime functionReturnValue = default(DateTime);
-                functionReturnValue = _OrderLineStatFwUpDt;
-                return functionReturnValue; }
+            get { return _OrderLineStatFwUpDt; }
             set { _OrderLineStatFwUpDt = value; }
         }
 
@@ -133,9 +119,7 @@ namespace PELSALOR
 
         public int OrderLineStatFwUpTypeId
         {
-            get { int functionReturnValue = default(int);
-                functionReturnValue = _OrderLineStatFwUpTypeId;
-                return functionReturnValue; }
+            get { return _OrderLineStatFwUpTypeId; }
             set { _OrderLineStatFwUpTypeId = value; }
         }
 
@@ -148,9 +132,7 @@ namespace PELSALOR
 
         public int OrderLineStatFwUpAssocId
         {
-            get { int functionReturnValue = default(int);
-                functionReturnValue = _OrderLineStatFwUpAssocId;
-                return functionReturnValue; }
+            get { return _OrderLineStatFwUpAssocId; }
             set { _OrderLineStatFwUpAssocId = value; }
         }
 
@@ -163,9 +145,7 @@ namespace PELSALOR
 
         public int OrderLineUpdAssocId
         {
-            get { int functionReturnValue = default(int);
-                functionReturnValue = _OrderLineUpdAssocId;
-                return functionReturnValue; }
+            get { return _OrderLineUpdAssocId; }
             set { _OrderLineUpdAssocId = value; }
         }
 

@@ -20,73 +20,55 @@ namespace PELSALOR
 
         public int OrderLineId
         {
-            get { int functionReturnValue = default(int);
-                functionReturnValue = _OrderLineId;
-                return functionReturnValue; }
+            get { return _OrderLineId; }
             set { _OrderLineId = value; }
         }
 
         public int AssemblyLineId
         {
-            get { int functionReturnValue = default(int);
-                functionReturnValue = _AssemLineId;
-                return functionReturnValue; }
+            get { return _AssemLineId; }
             set { _AssemLineId = value; }
         }
 
         public string OrderLineNum
         {
-            get { string functionReturnValue = default(string);
-                functionReturnValue = _OrderLineNum;
-                return functionReturnValue; }
+            get { return _OrderLineNum; }
             set { _OrderLineNum = value; }
         }
 
         public int OrderLineQty
         {
-            get { int functionReturnValue = default(int);
-                functionReturnValue = _OrderLineQty;
-                return functionReturnValue; }
+            get { return _OrderLineQty; }
             set { _OrderLineQty = value; }
         }
 
         public string OrderLineSS
         {
-            get { string functionReturnValue = default(string);
-                functionReturnValue = _OrderLineSS;
-                return functionReturnValue; }
+            get { return _OrderLineSS; }
             set { _OrderLineSS = value; }
         }
 
         public string OrderLineSL
         {
-            get { string functionReturnValue = default(string);
-                functionReturnValue = _OrderLineSL;
-                return functionReturnValue; }
+            get { return _OrderLineSL; }
             set { _OrderLineSL = value; }
         }
 
         public DateTime OrderLineTargetDt
         {
-            get { DateTime functionReturnValue = default(DateTime);
-                functionReturnValue = _OrderLineTargetDt;
-                return functionReturnValue; }
+            get { return _OrderLineTargetDt; }
             set { _OrderLineTargetDt = value; }
         }
 
         public DateTime OrderLineShipDt
         {
-            get { DateTime functionReturnValue = default(DateTime);
-                functionReturnValue = _OrderLineShipDt;
-                return functionReturnValue; }
+            get { return _OrderLineShipDt; }
             set { _OrderLineShipDt = value; }
         }
 
         public DateTime OrderLineShippedDt
         {
-            get { DateTime functionReturnValue = default(DateTime);
-                functionReturnValue = _OrderLineShippedDt;
-                return functionReturnValue; }
+            get { return _OrderLineShippedDt; }
             set { _OrderLineShippedDt = value; }
         }
 
@@ -115,17 +97,13 @@ namespace PELSALOR
 
         public bool OrderLineShippedbln
         {
-            get { bool functionReturnValue = default(bool);
-                functionReturnValue = _OrderLineShipped;
-                return functionReturnValue; }
+            get { return _OrderLineShipped; }
             set { _OrderLineShipped = value; }
         }
 
         public DateTime OrderLineAssyStartDt
         {
-            get { DateTime functionReturnValue = default(DateTime);
-                functionReturnValue = _OrderLineAssyStartDt;
-                return functionReturnValue; }
+            get { return _OrderLineAssyStartDt; }
             set { _OrderLineAssyStartDt = value; }
         }
 

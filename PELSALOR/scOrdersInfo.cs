@@ -11,33 +11,25 @@ namespace PELSALOR
 
         public int OrderId
         {
-            get { int functionReturnValue = default(int);
-                functionReturnValue = _OrderId;
-                return functionReturnValue; }
+            get { return _OrderId; }
             set { _OrderId = value; }
         }
 
         public string OrderFO
         {
-            get { string functionReturnValue = default(string);
-                functionReturnValue = _OrderFO;
-                return functionReturnValue; }
+            get { return _OrderFO; }
             set { _OrderFO = value; }
         }
 
         public string OrderJobName
         {
-            get { string functionReturnValue = default(string);
-                functionReturnValue = _OrderJobName;
-                return functionReturnValue; }
+            get { return _OrderJobName; }
             set { _OrderJobName = value; }
         }
 
         public string OrderPurchaser
         {
-            get { string functionReturnValue = default(string);
-                functionReturnValue = _OrderPurchaser;
-                return functionReturnValue; }
+            get { return _OrderPurchaser; }
             set { _OrderPurchaser = value; }
         }
 
