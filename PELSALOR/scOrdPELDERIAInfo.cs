@@ -247,13 +247,13 @@ namespace PELSALOR
 
         public bool get_OrdBldGetSect(int SectNum)
         {
-            bool functionReturnValue = false;
+            bool sectRequested = false;
             if (SectNum > 0 & SectNum <= 32)
             {
-                long sectBit = checked((long)Math.Round(Math.Pow(2d, (double)(SectNum - 1))));
-                functionReturnValue = (sectBit & (long)OrdBldReqSect) != 0L;
+                long sectBit = checked((long)Math.Round(Math.Pow(2d, SectNum - 1)));
+                sectRequested = (sectBit & OrdBldReqSect) != 0L;
             }
-            return functionReturnValue;
+            return sectRequested;
         }
 
         /// <summary>
@@ -265,7 +265,7 @@ namespace PELSALOR
         {
             if (SectNum > 0 & SectNum <= 32)
             {
-                _OrdBldReqSect = unchecked((int)(_OrdBldReqSect | (long)Math.Round(Math.Pow(2d, (double)(SectNum - 1)))));
+                _OrdBldReqSect = unchecked((int)(_OrdBldReqSect | (long)Math.Round(Math.Pow(2d, SectNum - 1))));
             }
         }
     }
