@@ -81,12 +81,12 @@ namespace PELSALOR
 
         public byte OrderLineShipped
         {
-            get { byte functionReturnValue = default(byte);
+            get { byte shippedFlag = default(byte);
                 if (_OrderLineShipped)
-                    functionReturnValue = 1;
+                    shippedFlag = 1;
                 else
-                    functionReturnValue = 0;
-                return functionReturnValue; }
+                    shippedFlag = 0;
+                return shippedFlag; }
             set {
                 if (value > 0)
                     _OrderLineShipped = true;
