@@ -3,7 +3,7 @@ namespace PELSALOR
     public class scMESTableStatus
     {
         int _OrderId;
-        int _OrderlineId;
+        int _OrderLineId;
         int _OrdSectsId;
 
         int _OrdSecRoutingCount;
@@ -16,8 +16,8 @@ namespace PELSALOR
 
         public int OrderLineId
         {
-            get { return _OrderlineId; }
-            set { _OrderlineId = value; }
+            get { return _OrderLineId; }
+            set { _OrderLineId = value; }
         }
 
         public int OrdSectsId

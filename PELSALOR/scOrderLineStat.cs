@@ -9,7 +9,7 @@ namespace PELSALOR
         private int _OrderLineStatId;
         private int _OrderLineId;
         private int _OrdSectsId;
-        private string _OrderLinestatus;
+        private string _OrderLineStatus;
         private DateTime _OrderLineStatUpdDt;
         private bool _OrderLineStatFwUpFlag;
         private DateTime _OrderLineStatFwUpDt;
@@ -67,8 +67,8 @@ namespace PELSALOR
 
         public string OrderLineStatus
         {
-            get { return _OrderLinestatus; }
-            set { _OrderLinestatus = value; }
+            get { return _OrderLineStatus; }
+            set { _OrderLineStatus = value; }
         }
 
         /// <summary>
@@ -163,7 +163,7 @@ namespace PELSALOR
             _OrderLineStatId = 0;
             _OrderLineId = 0;
             _OrdSectsId = 0;
-            _OrderLinestatus = "";
+            _OrderLineStatus = "";
             _OrderLineStatUpdDt = Convert.ToDateTime("01/01/1901");
             _OrderLineStatFwUpFlag = false;
             _OrderLineStatFwUpDt = Convert.ToDateTime("01/01/1901");
