@@ -94,7 +94,7 @@ namespace PELSALOR
             _plnt = "";
             _q2c_nbr = "";
             _ln_dsply_seq_nbr = "";
-            _sub_ln_itm_id = Microsoft.VisualBasic.CompilerServices.Conversions.ToString(0);
+            _sub_ln_itm_id = "0";
             _orig_shpschd_id = "";
             _prdn_ord_nbr = "";
             _shp_splt = "";
