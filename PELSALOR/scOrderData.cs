@@ -186,8 +186,7 @@ namespace PELSALOR
 			}
 			set
 			{
-				bool flag = value > 0;
-				if (flag)
+				if (value > 0)
 				{
 					this._OrderLineShipped = true;
 				}
@@ -227,8 +226,7 @@ namespace PELSALOR
 			get
 			{
 				string result;
-				bool flag = this._OrderFO.Length == 8 & this._OrderLineNum.Length == 3 & this._OrderLineSL.Length == 2 & this._OrderLineSS.Length == 2;
-				if (flag)
+				if (this._OrderFO.Length == 8 & this._OrderLineNum.Length == 3 & this._OrderLineSL.Length == 2 & this._OrderLineSS.Length == 2)
 				{
 					try
 					{
@@ -249,8 +247,7 @@ namespace PELSALOR
 			set
 			{
 				string s = value.Trim();
-				bool flag = s.Length == 15;
-				if (flag)
+				if (s.Length == 15)
 				{
 					try
 					{
@@ -281,8 +278,7 @@ namespace PELSALOR
 			get
 			{
 				string result;
-				bool flag = this._OrderFO.Length == 8 & this._OrderLineNum.Length == 3 & this._OrderLineSL.Length == 2 & this._OrderLineSS.Length == 2;
-				if (flag)
+				if (this._OrderFO.Length == 8 & this._OrderLineNum.Length == 3 & this._OrderLineSL.Length == 2 & this._OrderLineSS.Length == 2)
 				{
 					try
 					{
@@ -313,19 +309,9 @@ namespace PELSALOR
 				}
 				string s = text;
 				char[] array = s.ToCharArray();
-				bool flag = array.Length >= 18;
-				if (flag)
+				if (array.Length >= 18)
 				{
-					bool flag2;
 					if (Operators.CompareString(Conversions.ToString(array[8]), "-", false) == 0 && Operators.CompareString(Conversions.ToString(array[12]), "-", false) == 0 && Operators.CompareString(Conversions.ToString(array[15]), "-", false) == 0)
-					{
-						flag2 = true;
-					}
-					else
-					{
-						flag2 = false;
-					}
-					if (flag2)
 					{
 						try
 						{
@@ -362,8 +348,7 @@ namespace PELSALOR
 			set
 			{
 				string s = value.Trim();
-				bool flag = s.Length == 15;
-				if (flag)
+				if (s.Length == 15)
 				{
 					try
 					{
@@ -394,8 +379,7 @@ namespace PELSALOR
 			get
 			{
 				string result;
-				bool flag = this._OrderFO.Length == 8 & this._OrderLineNum.Length == 3 & this._OrderLineSL.Length == 2 & this._OrderLineSS.Length == 2;
-				if (flag)
+				if (this._OrderFO.Length == 8 & this._OrderLineNum.Length == 3 & this._OrderLineSL.Length == 2 & this._OrderLineSS.Length == 2)
 				{
 					try
 					{
@@ -423,8 +407,7 @@ namespace PELSALOR
 				try
 				{
 					int num = 0;
-					bool flag = this.FOLineSLSS.Length == 15;
-					if (flag)
+					if (this.FOLineSLSS.Length == 15)
 					{
 						char[] array = this.FOLineSLSS.ToCharArray();
 						int num2 = 0;
@@ -432,11 +415,9 @@ namespace PELSALOR
 						{
 							char c = array[num2];
 							num++;
-							bool flag2 = num >= 9 & num <= 11;
-							if (flag2)
+							if (num >= 9 & num <= 11)
 							{
-								flag2 = ((48 > Strings.Asc(c) | (int)Strings.Asc(c) > 57) && (65 > Strings.Asc(c) | (int)Strings.Asc(c) > 90) && (97 > Strings.Asc(c) | (int)Strings.Asc(c) > 122));
-								if (flag2)
+								if ((48 > Strings.Asc(c) | Strings.Asc(c) > 57) && (65 > Strings.Asc(c) | Strings.Asc(c) > 90) && (97 > Strings.Asc(c) | Strings.Asc(c) > 122))
 								{
 									result = false;
 									return result;
@@ -444,8 +425,7 @@ namespace PELSALOR
 							}
 							else
 							{
-								flag2 = (48 > Strings.Asc(c) | (int)Strings.Asc(c) > 57);
-								if (flag2)
+								if (48 > Strings.Asc(c) | Strings.Asc(c) > 57)
 								{
 									result = false;
 									return result;
