@@ -225,24 +225,20 @@ namespace PELSALOR
 		{
 			get
 			{
-				string result;
 				if (this._OrderFO.Length == 8 & this._OrderLineNum.Length == 3 & this._OrderLineSL.Length == 2 & this._OrderLineSS.Length == 2)
 				{
 					try
 					{
-						result = Strings.Trim(this._OrderFO) + "-" + Strings.Trim(this._OrderLineNum) + "-" + Strings.Trim(this._OrderLineSL) + "-" + Strings.Trim(this._OrderLineSS);
-						return result;
+						return Strings.Trim(this._OrderFO) + "-" + Strings.Trim(this._OrderLineNum) + "-" + Strings.Trim(this._OrderLineSL) + "-" + Strings.Trim(this._OrderLineSS);
 					}
 					catch (Exception expr_79)
 					{
 						ProjectData.SetProjectError(expr_79);
-						result = "";
 						ProjectData.ClearProjectError();
-						return result;
+						return "";
 					}
 				}
-				result = "";
-				return result;
+				return "";
 			}
 			set
 			{
@@ -277,24 +273,20 @@ namespace PELSALOR
 		{
 			get
 			{
-				string result;
 				if (this._OrderFO.Length == 8 & this._OrderLineNum.Length == 3 & this._OrderLineSL.Length == 2 & this._OrderLineSS.Length == 2)
 				{
 					try
 					{
-						result = Strings.Trim(this._OrderFO) + "-" + Strings.Trim(this._OrderLineNum) + "-" + Strings.Trim(this._OrderLineSL) + "-" + Strings.Trim(this._OrderLineSS);
-						return result;
+						return Strings.Trim(this._OrderFO) + "-" + Strings.Trim(this._OrderLineNum) + "-" + Strings.Trim(this._OrderLineSL) + "-" + Strings.Trim(this._OrderLineSS);
 					}
 					catch (Exception expr_79)
 					{
 						ProjectData.SetProjectError(expr_79);
-						result = "";
 						ProjectData.ClearProjectError();
-						return result;
+						return "";
 					}
 				}
-				result = "";
-				return result;
+				return "";
 			}
 			set
 			{
@@ -342,8 +334,7 @@ namespace PELSALOR
 		{
 			get
 			{
-				string result = this._OrderFO + this._OrderLineNum + this._OrderLineSL + this._OrderLineSS;
-				return result;
+				return this._OrderFO + this._OrderLineNum + this._OrderLineSL + this._OrderLineSS;
 			}
 			set
 			{
@@ -378,24 +369,20 @@ namespace PELSALOR
 		{
 			get
 			{
-				string result;
 				if (this._OrderFO.Length == 8 & this._OrderLineNum.Length == 3 & this._OrderLineSL.Length == 2 & this._OrderLineSS.Length == 2)
 				{
 					try
 					{
-						result = Strings.Trim(this._OrderFO) + "-" + Strings.Trim(this._OrderLineNum) + "-" + Strings.Trim(this._OrderLineSL) + "-" + Strings.Trim(this._OrderLineSS) + " " + Strings.Left(Strings.Trim(this._OrderJobName), 20);
-						return result;
+						return Strings.Trim(this._OrderFO) + "-" + Strings.Trim(this._OrderLineNum) + "-" + Strings.Trim(this._OrderLineSL) + "-" + Strings.Trim(this._OrderLineSS) + " " + Strings.Left(Strings.Trim(this._OrderJobName), 20);
 					}
 					catch (Exception expr_B5)
 					{
 						ProjectData.SetProjectError(expr_B5);
-						result = "";
 						ProjectData.ClearProjectError();
-						return result;
+						return "";
 					}
 				}
-				result = "";
-				return result;
+				return "";
 			}
 		}
 
@@ -403,7 +390,6 @@ namespace PELSALOR
 		{
 			get
 			{
-				bool result;
 				try
 				{
 					int num = 0;
@@ -419,16 +405,14 @@ namespace PELSALOR
 							{
 								if ((48 > Strings.Asc(c) | Strings.Asc(c) > 57) && (65 > Strings.Asc(c) | Strings.Asc(c) > 90) && (97 > Strings.Asc(c) | Strings.Asc(c) > 122))
 								{
-									result = false;
-									return result;
+									return false;
 								}
 							}
 							else
 							{
 								if (48 > Strings.Asc(c) | Strings.Asc(c) > 57)
 								{
-									result = false;
-									return result;
+									return false;
 								}
 							}
 							num2++;
@@ -436,19 +420,16 @@ namespace PELSALOR
 					}
 					else
 					{
-						result = false;
-						return result;
+						return false;
 					}
 				}
 				catch (Exception expr_F0)
 				{
 					ProjectData.SetProjectError(expr_F0);
-					result = false;
 					ProjectData.ClearProjectError();
-					return result;
+					return false;
 				}
-				result = true;
-				return result;
+				return true;
 			}
 		}
 
@@ -472,8 +453,7 @@ namespace PELSALOR
 
 		public override string ToString()
 		{
-			string result = this._OrderFO + this._OrderLineNum + this._OrderLineSL + this._OrderLineSS;
-			return result;
+			return this._OrderFO + this._OrderLineNum + this._OrderLineSL + this._OrderLineSS;
 		}
 	}
 }
