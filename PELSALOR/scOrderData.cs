@@ -231,9 +231,9 @@ namespace PELSALOR
 					{
 						return Strings.Trim(this._OrderFO) + "-" + Strings.Trim(this._OrderLineNum) + "-" + Strings.Trim(this._OrderLineSL) + "-" + Strings.Trim(this._OrderLineSS);
 					}
-					catch (Exception expr_79)
+					catch (Exception ex)
 					{
-						ProjectData.SetProjectError(expr_79);
+						ProjectData.SetProjectError(ex);
 						ProjectData.ClearProjectError();
 						return "";
 					}
@@ -242,23 +242,23 @@ namespace PELSALOR
 			}
 			set
 			{
-				string s = value.Trim();
-				if (s.Length == 15)
+				string orderKey = value.Trim();
+				if (orderKey.Length == 15)
 				{
 					try
 					{
-						string orderFO = s.Substring(0, 8);
-						string orderLineNum = s.Substring(8, 3);
-						string orderLineSL = s.Substring(11, 2);
-						string orderLineSS = s.Substring(13, 2);
+						string orderFO = orderKey.Substring(0, 8);
+						string orderLineNum = orderKey.Substring(8, 3);
+						string orderLineSL = orderKey.Substring(11, 2);
+						string orderLineSS = orderKey.Substring(13, 2);
 						this._OrderFO = orderFO;
 						this._OrderLineNum = orderLineNum;
 						this._OrderLineSL = orderLineSL;
 						this._OrderLineSS = orderLineSS;
 					}
-					catch (Exception expr_A4)
+					catch (Exception ex)
 					{
-						ProjectData.SetProjectError(expr_A4);
+						ProjectData.SetProjectError(ex);
 						this._OrderFO = "";
 						this._OrderLineNum = "";
 						this._OrderLineSL = "";
@@ -279,9 +279,9 @@ namespace PELSALOR
 					{
 						return Strings.Trim(this._OrderFO) + "-" + Strings.Trim(this._OrderLineNum) + "-" + Strings.Trim(this._OrderLineSL) + "-" + Strings.Trim(this._OrderLineSS);
 					}
-					catch (Exception expr_79)
+					catch (Exception ex)
 					{
-						ProjectData.SetProjectError(expr_79);
+						ProjectData.SetProjectError(ex);
 						ProjectData.ClearProjectError();
 						return "";
 					}
@@ -290,35 +290,34 @@ namespace PELSALOR
 			}
 			set
 			{
-				string text;
+				string dashedOrderKey;
 				if (value.Trim().StartsWith("085-"))
 				{
-					text = value.Trim().Remove(0, 4);
+					dashedOrderKey = value.Trim().Remove(0, 4);
 				}
 				else
 				{
-					text = value.Trim();
+					dashedOrderKey = value.Trim();
 				}
-				string s = text;
-				char[] array = s.ToCharArray();
-				if (array.Length >= 18)
+				char[] dashedOrderKeyChars = dashedOrderKey.ToCharArray();
+				if (dashedOrderKeyChars.Length >= 18)
 				{
-					if (Operators.CompareString(Conversions.ToString(array[8]), "-", false) == 0 && Operators.CompareString(Conversions.ToString(array[12]), "-", false) == 0 && Operators.CompareString(Conversions.ToString(array[15]), "-", false) == 0)
+					if (Operators.CompareString(Conversions.ToString(dashedOrderKeyChars[8]), "-", false) == 0 && Operators.CompareString(Conversions.ToString(dashedOrderKeyChars[12]), "-", false) == 0 && Operators.CompareString(Conversions.ToString(dashedOrderKeyChars[15]), "-", false) == 0)
 					{
 						try
 						{
-							string orderFO = s.Substring(0, 8);
-							string orderLineNum = s.Substring(9, 3);
-							string orderLineSL = s.Substring(13, 2);
-							string orderLineSS = s.Substring(16, 2);
+							string orderFO = dashedOrderKey.Substring(0, 8);
+							string orderLineNum = dashedOrderKey.Substring(9, 3);
+							string orderLineSL = dashedOrderKey.Substring(13, 2);
+							string orderLineSS = dashedOrderKey.Substring(16, 2);
 							this._OrderFO = orderFO;
 							this._OrderLineNum = orderLineNum;
 							this._OrderLineSL = orderLineSL;
 							this._OrderLineSS = orderLineSS;
 						}
-						catch (Exception expr_109)
+						catch (Exception ex)
 						{
-							ProjectData.SetProjectError(expr_109);
+							ProjectData.SetProjectError(ex);
 							this._OrderFO = "";
 							this._OrderLineNum = "";
 							this._OrderLineSL = "";
@@ -338,23 +337,23 @@ namespace PELSALOR
 			}
 			set
 			{
-				string s = value.Trim();
-				if (s.Length == 15)
+				string orderKey = value.Trim();
+				if (orderKey.Length == 15)
 				{
 					try
 					{
-						string orderFO = s.Substring(0, 8);
-						string orderLineNum = s.Substring(8, 3);
-						string orderLineSL = s.Substring(11, 2);
-						string orderLineSS = s.Substring(13, 2);
+						string orderFO = orderKey.Substring(0, 8);
+						string orderLineNum = orderKey.Substring(8, 3);
+						string orderLineSL = orderKey.Substring(11, 2);
+						string orderLineSS = orderKey.Substring(13, 2);
 						this._OrderFO = orderFO;
 						this._OrderLineNum = orderLineNum;
 						this._OrderLineSL = orderLineSL;
 						this._OrderLineSS = orderLineSS;
 					}
-					catch (Exception expr_A9)
+					catch (Exception ex)
 					{
-						ProjectData.SetProjectError(expr_A9);
+						ProjectData.SetProjectError(ex);
 						this._OrderFO = "";
 						this._OrderLineNum = "";
 						this._OrderLineSL = "";
@@ -375,9 +374,9 @@ namespace PELSALOR
 					{
 						return Strings.Trim(this._OrderFO) + "-" + Strings.Trim(this._OrderLineNum) + "-" + Strings.Trim(this._OrderLineSL) + "-" + Strings.Trim(this._OrderLineSS) + " " + Strings.Left(Strings.Trim(this._OrderJobName), 20);
 					}
-					catch (Exception expr_B5)
+					catch (Exception ex)
 					{
-						ProjectData.SetProjectError(expr_B5);
+						ProjectData.SetProjectError(ex);
 						ProjectData.ClearProjectError();
 						return "";
 					}
@@ -392,16 +391,16 @@ namespace PELSALOR
 			{
 				try
 				{
-					int num = 0;
+					int charNumber = 0;
 					if (this.FOLineSLSS.Length == 15)
 					{
-						char[] array = this.FOLineSLSS.ToCharArray();
-						int num2 = 0;
-						while (num2 < array.Length)
+						char[] orderKeyChars = this.FOLineSLSS.ToCharArray();
+						int charIndex = 0;
+						while (charIndex < orderKeyChars.Length)
 						{
-							char c = array[num2];
-							num++;
-							if (num >= 9 & num <= 11)
+							char c = orderKeyChars[charIndex];
+							charNumber++;
+							if (charNumber >= 9 & charNumber <= 11)
 							{
 								if ((48 > Strings.Asc(c) | Strings.Asc(c) > 57) && (65 > Strings.Asc(c) | Strings.Asc(c) > 90) && (97 > Strings.Asc(c) | Strings.Asc(c) > 122))
 								{
@@ -415,7 +414,7 @@ namespace PELSALOR
 									return false;
 								}
 							}
-							num2++;
+							charIndex++;
 						}
 					}
 					else
@@ -423,9 +422,9 @@ namespace PELSALOR
 						return false;
 					}
 				}
-				catch (Exception expr_F0)
+				catch (Exception ex)
 				{
-					ProjectData.SetProjectError(expr_F0);
+					ProjectData.SetProjectError(ex);
 					ProjectData.ClearProjectError();
 					return false;
 				}
