@@ -232,12 +232,12 @@ namespace PELSALOR
             get
             {
                 TimeSpan ts;
-                Int32 temp = 0;
+                Int32 days = 0;
 
                 ts = _OrderLineActEngrRelDt - _OrderLineCurEngrRelDt;
-                temp = Conversions.ToInteger(Strings.FormatNumber(ts.TotalDays, 1));
+                days = Conversions.ToInteger(Strings.FormatNumber(ts.TotalDays, 1));
 
-                return temp;
+                return days;
             }
         }
 
@@ -489,24 +489,24 @@ namespace PELSALOR
 
         public String get_GetComment(Int32 Index)
         {
-            String temp = "";
+            String comment = "";
 
             if ((_OrderComments != null) && (Index >= 0 && Index < _OrderComments.Count))
             {
-                temp = _OrderComments[Index].OrderLineComment;
+                comment = _OrderComments[Index].OrderLineComment;
             }
-            return temp;
+            return comment;
         }
 
         public String get_GetStatus(Int32 Index)
         {
-            String temp = "";
+            String status = "";
 
             if ((_OrderStatus != null) && (Index >= 0 && Index < _OrderStatus.Count))
             {
-                temp = _OrderStatus[Index].OrderLineStatus;
+                status = _OrderStatus[Index].OrderLineStatus;
             }
-            return temp;
+            return status;
         }
 
     }
