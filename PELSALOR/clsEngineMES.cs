@@ -835,11 +835,10 @@ namespace PELSALOR
 
         public void ScheduleSubProc(ref List<scMESUpdateFull> OrderList, string SubSeq, string SubProcTieWC, string OrdSER, string ElecClpx, string MechClpx, int SectCnt, DateTime[] TargetDate)
         {
-            List<string> strs = new List<string>();
-            string item = "";
-            item = SubProcTieWC;
+            List<string> ldWorkCtrs = new List<string>();
+            string ldWorkCtr = SubProcTieWC;
 
-            strs.Add(item);
+            ldWorkCtrs.Add(ldWorkCtr);
 
             DateTime[] ldDate = new DateTime[26];
             Conversions.ToDate("01/01/1901");
@@ -867,10 +866,10 @@ namespace PELSALOR
 
                         while (true)
                         {
-                            item = strs[0];
+                            ldWorkCtr = ldWorkCtrs[0];
 
                             var scEntity = from syncdata in OrderList
-                                           where syncdata.dt_eto_workctr == strs[0]
+                                           where syncdata.dt_eto_workctr == ldWorkCtrs[0]
                                            orderby syncdata.hd_sect_id
                                            select syncdata;
 
@@ -889,13 +888,13 @@ namespace PELSALOR
                                         // Calculate the Due Date backward from below parent by offset days
                                         scScheduleDate.RoutingProcessed = ScheduleWC(ref WCDef, ref ldStep, OrdSER, ElecClpx, MechClpx, SectCnt);
                                     }
-                                    SyncShipSplt(ref OrderList, item);
+                                    SyncShipSplt(ref OrderList, ldWorkCtr);
                                 }
                             }
 
                             // This little piece will sort over the the subprocess dates and set them to the
                             // High Level Dates...  Deeper nest loops will take care of the rest...
-                            if (WCDef[item].RtSeqSeries == SubSeq)
+                            if (WCDef[ldWorkCtr].RtSeqSeries == SubSeq)
                             {
                                 foreach (scMESUpdateFull scOrderDate in scEntity)
                                 {
@@ -903,12 +902,12 @@ namespace PELSALOR
                                 }
                             }
 
-                            strs.Remove(item);
+                            ldWorkCtrs.Remove(ldWorkCtr);
 
                             var ldWCLinq = from rt in WCDefs
                                            where
                                                Operators.CompareString(rt.RtSeqSeries, SubSeq, false) == 0 &&
-                                                Operators.CompareString(rt.RtSeqNextWorkCtr, item, false) == 0
+                                                Operators.CompareString(rt.RtSeqNextWorkCtr, ldWorkCtr, false) == 0
                                            select rt.RtSeqWorkCenter;
 
                             if (ldWCLinq != null)
@@ -917,19 +916,19 @@ namespace PELSALOR
                                 {
                                     foreach (string ldItem in ldWCLinq.ToList())
                                     {
-                                        if (strs.Contains(ldItem) == false)
+                                        if (ldWorkCtrs.Contains(ldItem) == false)
                                         {
-                                            strs.Add(ldItem);
+                                            ldWorkCtrs.Add(ldItem);
                                         }
                                     }
                                 }
                                 else
                                 {
-                                    if (strs.Count == 0)
+                                    if (ldWorkCtrs.Count == 0)
                                         break;
                                 }
 
-                                if (strs.Count == 0)
+                                if (ldWorkCtrs.Count == 0)
                                     break;
                             }
                         }
