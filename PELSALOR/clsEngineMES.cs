@@ -1494,16 +1494,16 @@ namespace PELSALOR
 
         public void LoadDictHolidays()
         {
-            DateTime dateTime;
-            dateTime = DateTime.Today;
-            dateTime = dateTime.AddDays(-90);
+            DateTime ldFromDate;
+            ldFromDate = DateTime.Today;
+            ldFromDate = ldFromDate.AddDays(-90);
 
             _dtHoliday.Clear();
 
             SE0085CTEntities1 ldEnt = new SE0085CTEntities1();
             try
             {
-                var scHolidayList = (from h in ldEnt.HolidayLists where h.HolidayDate > dateTime select new scHolidays { HolidayId = h.HolidayId, HolidayDesc = h.HolidayDesc, HolidayDate = h.HolidayDate, HolidayAdjDays = h.HolidayAdjDays, HolidayGroup = h.HolidayGroup }).AsQueryable();
+                var scHolidayList = (from h in ldEnt.HolidayLists where h.HolidayDate > ldFromDate select new scHolidays { HolidayId = h.HolidayId, HolidayDesc = h.HolidayDesc, HolidayDate = h.HolidayDate, HolidayAdjDays = h.HolidayAdjDays, HolidayGroup = h.HolidayGroup }).AsQueryable();
 
                 if (scHolidayList != null)
                 {
@@ -1541,13 +1541,13 @@ namespace PELSALOR
             SE0085CTEntities1 ldEnt = new SE0085CTEntities1();
             try
             {
-                var scHolidayList = (from g in ldEnt.GatexRefs select g.GateMESWorkCtr).AsQueryable();
+                var scWorkCtrList = (from g in ldEnt.GatexRefs select g.GateMESWorkCtr).AsQueryable();
 
-                if (scHolidayList != null)
+                if (scWorkCtrList != null)
                 {
-                    if (scHolidayList.Count() > 0)
+                    if (scWorkCtrList.Count() > 0)
                     {
-                        foreach (string ldItem in scHolidayList.Distinct())
+                        foreach (string ldItem in scWorkCtrList.Distinct())
                         {
                             _dtLaborContent.Add(ldItem, ldItem);
                         }
@@ -1790,7 +1790,7 @@ namespace PELSALOR
         public List<scMESBOM> rtnNWLocation(string Q2CNbr, string Q2CLine, string Q2CSL, string Q2CSS, string MFGPartNbr)
         {
             short ColNum = 0;
-            List<scMESBOM> ldMESUpdateList = new List<scMESBOM>();
+            List<scMESBOM> ldMESBOMList = new List<scMESBOM>();
             DataSet lds = new DataSet();
 
             using SqlConnection cn = new SqlConnection(System.Configuration.ConfigurationManager.ConnectionStrings["MES"].ConnectionString);
@@ -1920,14 +1920,14 @@ namespace PELSALOR
 
                     ColNum = (short)(ColNum + 1);
                 }
-                ldMESUpdateList.Add(scRet);
+                ldMESBOMList.Add(scRet);
             }
             cmd.Dispose();
             lda.Dispose();
             cn.Close();
             cn.Dispose();
 
-            return ldMESUpdateList;
+            return ldMESBOMList;
         }
         #endregion
     }
