@@ -457,7 +457,7 @@ namespace PELSALOR
                         // we have problems that require attention.
                         for (int I = 0; I <= ldShipSplt.Count() - 1; I++)
                         {
-                            if (ldScEnt.hd_shp_splt == (int)ldShipSplt.ToList()[I])
+                            if (ldScEnt.hd_shp_splt == ldShipSplt.ToList()[I])
                             {
                                 ldScEnt.due_st = dtStartDateTime[I];
                                 ldScEnt.due_fn = dtEndDateTime[I];
@@ -802,13 +802,12 @@ namespace PELSALOR
             // here is take the computed time of for a department and backout the length of the step
             // as work.  To do this we take the total hours by the 16 hours of a work day and adjust
             // for holidays and weekends accordingly.
-            int ldNumDays = (int)Math.Round(ldTotalHrs / (double)SHOP_HOURS / (double)24);
+            int ldNumDays = (int)Math.Round(ldTotalHrs / (double)SHOP_HOURS / 24);
             RtStep.run_tm_tot = ldNumDays;
             RtStep.due_st = RtStep.due_fn.AddDays(-1 * ldNumDays);
 
             // Validate the dates between weekends and holidays....
-            scDateValidate ObjDate = new scDateValidate();
-            ObjDate = ProcessWeekEndsHolidays(RtStep.due_fn, RtStep.due_st);
+            scDateValidate ObjDate = ProcessWeekEndsHolidays(RtStep.due_fn, RtStep.due_st);
 
             RtStep.due_fn = ObjDate.EndDate;
             RtStep.due_st = ObjDate.StartDate;
@@ -1041,8 +1040,7 @@ namespace PELSALOR
 
             while (_dtHoliday.ContainsKey(dtDate))
             {
-                scHolidays ldHoliday = new scHolidays();
-                ldHoliday = _dtHoliday[dtDate];
+                scHolidays ldHoliday = _dtHoliday[dtDate];
 
                 i = i + -1;
                 dtTestDate = EndDate.AddDays(i);
@@ -1105,8 +1103,7 @@ namespace PELSALOR
 
                 while (_dtHoliday.ContainsKey(dtTestDate))
                 {
-                    scHolidays ldHoliday = new scHolidays();
-                    ldHoliday = _dtHoliday[dtTestDate];
+                    scHolidays ldHoliday = _dtHoliday[dtTestDate];
 
                     // Set end dateTime...
                     // Subtract X Amount of weekend days nd return them back to
