@@ -1215,10 +1215,9 @@ namespace PELSALOR
 
                     // Create Order FO
                     SEOrder ldOrder = null;
-                    var ldSEOrders = ldEnt.SEOrders;
 
                     // QUERY
-                    var scSEOrder = (from o in ldSEOrders
+                    var scSEOrder = (from o in ldEnt.SEOrders
                                      where o.OrderFO.Equals(ldMesOrderInfo.OrderFO)
                                      select o).AsQueryable();
 
@@ -1249,11 +1248,9 @@ namespace PELSALOR
 
                     // Create OrderLine
                     OrderLine ldOrderLine = null;
-                    var ldSEOrders2 = ldEnt.SEOrders;
-                    var ldOrderLines = ldEnt.OrderLines;
 
-                    var scOrderLines = (from o in ldSEOrders2
-                                        join l in ldOrderLines on o.OrderId equals l.SEOrder.OrderId
+                    var scOrderLines = (from o in ldEnt.SEOrders
+                                        join l in ldEnt.OrderLines on o.OrderId equals l.SEOrder.OrderId
                                         where o.OrderFO.Equals(ldMesOrderInfo.OrderFO) && l.OrderLineNum.Equals(ldMesOrderInfo.OrderLineNum) && l.OrderLineSL.Equals(ldMesOrderInfo.OrderLineSL) && l.OrderLineSS.Equals(ldMesOrderInfo.OrderLineSS)
                                         select l).AsQueryable();
                     if (scOrderLines.Count() == 0)
