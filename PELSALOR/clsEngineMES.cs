@@ -568,15 +568,13 @@ namespace PELSALOR
             // formated as such.  String is broken down and feature complexity variables will affect
             // the total time in minutes associated with the step.  Target finish date Due Finish will
             // still be include but it the computed time adjusted as required.
-            int TempCalcResult = 0;
-            int TempCalcConstant = 0;
 
             // Method for Put in Place
-            if ((WCDef[RtStep.dt_eto_workctr].RtSeqFeatureTm1 > TempCalcResult || WCDef[RtStep.dt_eto_workctr].RtSeqFeatureTm2 > TempCalcConstant) || WCDef[RtStep.dt_eto_workctr].RtSeqFeatureTm3 > 0 || WCDef[RtStep.dt_eto_workctr].RtSeqFeatureTm4 > 0 || WCDef[RtStep.dt_eto_workctr].RtSeqFeatureTm5 > 0)
+            if ((WCDef[RtStep.dt_eto_workctr].RtSeqFeatureTm1 > 0 || WCDef[RtStep.dt_eto_workctr].RtSeqFeatureTm2 > 0) || WCDef[RtStep.dt_eto_workctr].RtSeqFeatureTm3 > 0 || WCDef[RtStep.dt_eto_workctr].RtSeqFeatureTm4 > 0 || WCDef[RtStep.dt_eto_workctr].RtSeqFeatureTm5 > 0)
             {
                 string[] ldFeatures = WCDef[RtStep.dt_eto_workctr].RtSeqFeatureKey.Split((new[] { ':' }));
 
-                if (WCDef[RtStep.dt_eto_workctr].RtSeqFeatureTm1 > TempCalcResult && ldFeatures.Count() > 0)
+                if (WCDef[RtStep.dt_eto_workctr].RtSeqFeatureTm1 > 0 && ldFeatures.Count() > 0)
                 {
                     string Feature = ldFeatures[0].Substring(ldFeatures[0].IndexOf(";") + 1);
                     if (OrdSER.Contains(Feature.Trim()))
@@ -617,7 +615,7 @@ namespace PELSALOR
                 }
 
                 // Matlapping Method
-                if (WCDef[RtStep.dt_eto_workctr].RtSeqFeatureTm2 > TempCalcResult && ldFeatures.Count() > 0)
+                if (WCDef[RtStep.dt_eto_workctr].RtSeqFeatureTm2 > 0 && ldFeatures.Count() > 0)
                 {
                     string Feature = ldFeatures[1].Substring(ldFeatures[1].IndexOf(";") + 1);
                     if (OrdSER.Contains(Feature.Trim()))
@@ -658,7 +656,7 @@ namespace PELSALOR
                 }
 
                 // Bus Plugin Method
-                if (WCDef[RtStep.dt_eto_workctr].RtSeqFeatureTm3 > TempCalcResult && ldFeatures.Count() > 0)
+                if (WCDef[RtStep.dt_eto_workctr].RtSeqFeatureTm3 > 0 && ldFeatures.Count() > 0)
                 {
                     string Feature = ldFeatures[2].Substring(ldFeatures[2].IndexOf(";") + 1);
                     if (OrdSER.Contains(Feature.Trim()))
@@ -699,7 +697,7 @@ namespace PELSALOR
                 }
 
                 // Terminal Box Welds
-                if (WCDef[RtStep.dt_eto_workctr].RtSeqFeatureTm4 > TempCalcResult && ldFeatures.Count() > 0)
+                if (WCDef[RtStep.dt_eto_workctr].RtSeqFeatureTm4 > 0 && ldFeatures.Count() > 0)
                 {
                     string Feature = ldFeatures[3].Substring(ldFeatures[3].IndexOf(";") + 1);
                     if (OrdSER.Contains(Feature.Trim()))
@@ -740,7 +738,7 @@ namespace PELSALOR
                 }
 
                 // Extra Engineering
-                if (WCDef[RtStep.dt_eto_workctr].RtSeqFeatureTm5 > TempCalcResult && ldFeatures.Count() > 0)
+                if (WCDef[RtStep.dt_eto_workctr].RtSeqFeatureTm5 > 0 && ldFeatures.Count() > 0)
                 {
                     string Feature = ldFeatures[4].Substring(ldFeatures[4].IndexOf(";") + 1);
                     if (OrdSER.Contains(Feature.Trim()))
