@@ -245,7 +245,7 @@ namespace PELSALOR
         /// </summary>
         /// <remarks></remarks>
 
-        public bool get_OrdBldGetSect(int SectNum)
+        public bool OrdBldGetSect(int SectNum)
         {
             bool sectRequested = false;
             if (SectNum > 0 & SectNum <= 32)
@@ -261,7 +261,7 @@ namespace PELSALOR
         /// </summary>
         /// <remarks></remarks>
 
-        public void set_OrdBldSetSect(int SectNum, object value)
+        public void OrdBldSetSect(int SectNum, object value)
         {
             if (SectNum > 0 & SectNum <= 32)
             {

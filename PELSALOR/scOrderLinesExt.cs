@@ -487,7 +487,7 @@ namespace PELSALOR
             _OrderLineCOTPP = "";
         }
 
-        public String get_GetComment(Int32 Index)
+        public String GetComment(Int32 Index)
         {
             String comment = "";
 
@@ -498,7 +498,7 @@ namespace PELSALOR
             return comment;
         }
 
-        public String get_GetStatus(Int32 Index)
+        public String GetStatus(Int32 Index)
         {
             String status = "";
 
