@@ -96,7 +96,6 @@ namespace PELSALOR
                 return false;
             }
             using StreamReader lmExportReader = srPELDERIAExport;
-            bool Rtnvalue;
             clsEngineCTdB lmCT = new clsEngineCTdB();
             System.Collections.Hashtable lmIHShipFlags = new clsT2Q2CdB().getHashmdsq2ccd();
             clsPlant lmPlantsData = new clsPlant();
@@ -104,10 +103,9 @@ namespace PELSALOR
             lmPlants = lmPlantsData.rtnPlantById(1);
             lmPlantLevel = lmPlants.PlantLevel;
             clsAssemblyLine lmalines = new clsAssemblyLine(lmPlants);
-            List<scAssemblyLine> lmAsslineData = new List<scAssemblyLine>();
             List<scAssemblyLine> lmAsslines = lmalines.rtnAssemblyLines(true);
             string SingleLine = srPELDERIAExport.ReadLine();
-            string[] sArray = SingleLine.Split('\t');
+            string[] sHeader = SingleLine.Split('\t');
             List<scOrderPelderia> lmPELDERIAData = new List<scOrderPelderia>();
             List<string> lmPELDERIAOrdersAdd = new List<string>();
             List<string> lmPELDERIAOrdersUpd = new List<string>();
@@ -136,7 +134,6 @@ namespace PELSALOR
                     if (sLine[0].Trim().StartsWith("NW") | sLine[0].Trim().StartsWith("GM") | sLine[0].Trim().StartsWith("394")
                        | sLine[0].Trim().StartsWith("244") | sLine[0].Trim().StartsWith("252") | sLine[0].Trim().StartsWith("311"))
                     {
-                        scItemMaster lmItemMst = new scItemMaster();
                         scItemMaster lmIM = lmCT.rtnByAssyPartNum(sLine[0].Trim());
                         if (lmIM != null)
                         {
@@ -158,8 +155,8 @@ namespace PELSALOR
                     lmOrderPelderia.OrdPELDERIAExt.PELDERIAOrdQty = Conversions.ToInteger(sLine[2].Trim());
                     lmOrderPelderia.OrdPELDERIAExt.PELDERIAUnfilledQty = Conversions.ToInteger(sLine[3].Trim());
                     lmOrderPelderia.OrdPELDERIAExt.PELDERIAPrgrsPnt = Conversions.ToInteger(sLine[7].Trim());
-                    short lmshipState2 = checked((short)Conversions.ToInteger(sLine[7].Trim()));
-                    lmOrderPelderia.OrdPELDERIAExt.OrdCdDesc = lmIHShipFlags[lmshipState2].ToString().Trim();
+                    short lmPrgrsPnt = checked((short)Conversions.ToInteger(sLine[7].Trim()));
+                    lmOrderPelderia.OrdPELDERIAExt.OrdCdDesc = lmIHShipFlags[lmPrgrsPnt].ToString().Trim();
                     lmOrderPelderia.OrdPELDERIAExt.PELDERIADueDt = Conversions.ToDate(sLine[12].Trim());
                     lmOrderPelderia.OrdPELDERIAExt.PELDERIAOrdNbr = sLine[14].Trim();
                     lmOrderPelderia.OrdPELDERIAExt.OrdProdLn = sLine[16].Trim();
@@ -174,20 +171,20 @@ namespace PELSALOR
                             scOrderImportInfo lmOrder = new scOrderImportInfo();
                             lmOrder.SEPlant = lmPlants;
                             string lmDesgn = "";
-                            string SWVPpn = lmOrderPelderia.OrdPELDERIAExt.PELDERIAAsmblLn;
-                            if (SWVPpn == "221")
+                            string lmAsmblLn = lmOrderPelderia.OrdPELDERIAExt.PELDERIAAsmblLn;
+                            if (lmAsmblLn == "221")
                             {
                                 lmDesgn = "NW221C";
                             }
-                            else if (SWVPpn == "221B")
+                            else if (lmAsmblLn == "221B")
                             {
                                 lmDesgn = "NW221B";
                             }
-                            else if (SWVPpn == "CUKIT")
+                            else if (lmAsmblLn == "CUKIT")
                             {
                                 lmDesgn = "221KITS";
                             }
-                            else if (SWVPpn == "FAB")
+                            else if (lmAsmblLn == "FAB")
                             {
                                 if (lmOrderPelderia.OrdPELDERIAExt.PELDERIAWorkCtr.Contains("221PKKIT"))
                                 {
@@ -200,21 +197,21 @@ namespace PELSALOR
                                 }
                             }
 
-                            bool lmFlag = false;
+                            bool lmLineFound = false;
                             if (lmDesgn.Length > 0)
                             {
-                                foreach (scLevels lmASS in lmAsslines)
+                                foreach (scLevels lmAssyLine in lmAsslines)
                                 {
-                                    if (lmASS.LevelAbbrv.Contains(lmDesgn))
+                                    if (lmAssyLine.LevelAbbrv.Contains(lmDesgn))
                                     {
-                                        lmOrder.AssemblyLine = lmASS;
-                                        lmFlag = true;
+                                        lmOrder.AssemblyLine = lmAssyLine;
+                                        lmLineFound = true;
                                         break;
                                     }
                                 }
                             }
 
-                            if (lmFlag)
+                            if (lmLineFound)
                             {
                                 lmOrder.OrderFO = lmOrderPelderia.OrderData.OrderFO;
                                 lmOrder.OrderLineNum = lmOrderPelderia.OrderData.OrderLineNum;
@@ -226,8 +223,8 @@ namespace PELSALOR
                                 lmOrder.OrderLineNB4Dt = Conversions.ToDate(sLine[6].Trim());
                                 lmOrder.OrderLineOrgShipDt = Conversions.ToDate(sLine[5].Trim());
                                 lmOrder.OrderLineQty = Conversions.ToInteger(sLine[2].Trim());
-                                clsBackorders lmbko = new clsBackorders(lmPlantLevel, lmOrder.AssemblyLine);
-                                lmbko.InsertBackOrderLines(lmOrder);
+                                clsBackorders lmBackorders = new clsBackorders(lmPlantLevel, lmOrder.AssemblyLine);
+                                lmBackorders.InsertBackOrderLines(lmOrder);
                                 scUpdProgress UpdData = new scUpdProgress(emUpdateProgType.ResultStatus, lmOrderPelderia.OrderData.FactoryOrderOE + " was created in VMS\r\n");
                                 if (ueUpdateProgress != null) { ueUpdateProgress(this, new System.ComponentModel.ProgressChangedEventArgs(10, UpdData)); }
                             }
@@ -242,69 +239,69 @@ namespace PELSALOR
             Dictionary<string, scOrderPelderia> FilterRecs = new Dictionary<string, scOrderPelderia>();
             using (SE0085CTEntities1 ce = new SE0085CTEntities1())
             {
-                foreach (scOrderPelderia s in Q.ToList())
+                foreach (scOrderPelderia lmRec in Q.ToList())
                 {
 
-                    if (!FilterRecs.ContainsKey(s.OrdPELDERIAExt.PELDERIAOrdNbr))
+                    if (!FilterRecs.ContainsKey(lmRec.OrdPELDERIAExt.PELDERIAOrdNbr))
                     {
-                        FilterRecs.Add(s.OrdPELDERIAExt.PELDERIAOrdNbr, s);
+                        FilterRecs.Add(lmRec.OrdPELDERIAExt.PELDERIAOrdNbr, lmRec);
                     }
 
 
-                    if (DateTime.Compare(s.OrdPELDERIAExt.PELDERIADueDt, Conversions.ToDate("12/31/2039")) < 0)
+                    if (DateTime.Compare(lmRec.OrdPELDERIAExt.PELDERIADueDt, Conversions.ToDate("12/31/2039")) < 0)
                     {
-                        switch (UpdatePELDERIALinesDueDate(s.OrderData, s.OrdPELDERIAExt))
+                        switch (UpdatePELDERIALinesDueDate(lmRec.OrderData, lmRec.OrdPELDERIAExt))
                         {
                             case 0:
-                                scUpdProgress UpdData0 = new scUpdProgress(emUpdateProgType.ResultStatus, s.OrderData.FactoryOrder + " was not updated in VMS, reference PELDERIA order " + s.OrdPELDERIAExt.PELDERIAOrdNbr + "\r\n");
+                                scUpdProgress UpdData0 = new scUpdProgress(emUpdateProgType.ResultStatus, lmRec.OrderData.FactoryOrder + " was not updated in VMS, reference PELDERIA order " + lmRec.OrdPELDERIAExt.PELDERIAOrdNbr + "\r\n");
                                 if (ueUpdateProgress != null) { ueUpdateProgress(this, new System.ComponentModel.ProgressChangedEventArgs(10, UpdData0)); }
                                 break;
 
                             case 32763: // Order added to VMS
-                                if (s.OrdPELDERIAExt.PELDERIAOrdNbr.StartsWith("MO") & (s.OrdPELDERIAExt.PELDERIAAsmblLn == "221" | s.OrdPELDERIAExt.PELDERIAAsmblLn == "221B"))
+                                if (lmRec.OrdPELDERIAExt.PELDERIAOrdNbr.StartsWith("MO") & (lmRec.OrdPELDERIAExt.PELDERIAAsmblLn == "221" | lmRec.OrdPELDERIAExt.PELDERIAAsmblLn == "221B"))
                                 {
-                                    lmPELDERIAOrdersAdd.Add(s.OrdPELDERIAExt.PELDERIAOrdNbr);
+                                    lmPELDERIAOrdersAdd.Add(lmRec.OrdPELDERIAExt.PELDERIAOrdNbr);
                                 }
 
-                                scUpdProgress UpdData = new scUpdProgress(emUpdateProgType.OrderInfo, " Add:" + s.OrderData.FactoryOrderOE + "\r\n");
+                                scUpdProgress UpdData = new scUpdProgress(emUpdateProgType.OrderInfo, " Add:" + lmRec.OrderData.FactoryOrderOE + "\r\n");
                                 if (ueUpdateProgress != null) { ueUpdateProgress(this, new System.ComponentModel.ProgressChangedEventArgs(10, UpdData)); }
                                 break;
 
                             case 32764: // Order was changed
-                                if (s.OrdPELDERIAExt.PELDERIAOrdNbr.StartsWith("MO") & (s.OrdPELDERIAExt.PELDERIAAsmblLn == "221" | s.OrdPELDERIAExt.PELDERIAAsmblLn == "221B"))
+                                if (lmRec.OrdPELDERIAExt.PELDERIAOrdNbr.StartsWith("MO") & (lmRec.OrdPELDERIAExt.PELDERIAAsmblLn == "221" | lmRec.OrdPELDERIAExt.PELDERIAAsmblLn == "221B"))
                                 {
-                                    lmPELDERIAOrdersUpd.Add(s.OrdPELDERIAExt.PELDERIAOrdNbr);
+                                    lmPELDERIAOrdersUpd.Add(lmRec.OrdPELDERIAExt.PELDERIAOrdNbr);
                                 }
 
-                                scUpdProgress UpdData1 = new scUpdProgress(emUpdateProgType.OrderInfo, " Upd:" + s.OrderData.FactoryOrderOE + "\r\n");
+                                scUpdProgress UpdData1 = new scUpdProgress(emUpdateProgType.OrderInfo, " Upd:" + lmRec.OrderData.FactoryOrderOE + "\r\n");
                                 if (ueUpdateProgress != null) { ueUpdateProgress(this, new System.ComponentModel.ProgressChangedEventArgs(10, UpdData1)); }
                                 break;
 
                             case 32765: // No change made
-                                if (s.OrdPELDERIAExt.PELDERIAOrdNbr.StartsWith("MO") & (s.OrdPELDERIAExt.PELDERIAAsmblLn == "221" | s.OrdPELDERIAExt.PELDERIAAsmblLn == "221B"))
+                                if (lmRec.OrdPELDERIAExt.PELDERIAOrdNbr.StartsWith("MO") & (lmRec.OrdPELDERIAExt.PELDERIAAsmblLn == "221" | lmRec.OrdPELDERIAExt.PELDERIAAsmblLn == "221B"))
                                 {
-                                    lmPELDERIAOrdersUpd.Add(s.OrdPELDERIAExt.PELDERIAOrdNbr);
+                                    lmPELDERIAOrdersUpd.Add(lmRec.OrdPELDERIAExt.PELDERIAOrdNbr);
                                 }
 
                                 break;
 
                             case 32766: // Order not found
                                 {
-                                    if (DateTime.Compare(s.OrderData.OrderLineShipDt, Conversions.ToDate("12/31/2039")) != 0)
+                                    if (DateTime.Compare(lmRec.OrderData.OrderLineShipDt, Conversions.ToDate("12/31/2039")) != 0)
                                     {
-                                        scUpdProgress UpdData2b = new scUpdProgress(emUpdateProgType.ResultStatus, s.OrderData.FactoryOrder + " was not found in VMS\r\n");
+                                        scUpdProgress UpdData2b = new scUpdProgress(emUpdateProgType.ResultStatus, lmRec.OrderData.FactoryOrder + " was not found in VMS\r\n");
                                         if (ueUpdateProgress != null) { ueUpdateProgress(this, new System.ComponentModel.ProgressChangedEventArgs(10, UpdData2b)); }
                                     }
 
                                     break;
                                 }
                             case 32767: // Duplicate orders
-                                scUpdProgress UpdData2 = new scUpdProgress(emUpdateProgType.ResultStatus, s.OrderData.FactoryOrder + " has duplicate PELDERIA orders attached in VMS, reference PELDERIA order " + s.OrdPELDERIAExt.PELDERIAOrdNbr + "\r\n");
+                                scUpdProgress UpdData2 = new scUpdProgress(emUpdateProgType.ResultStatus, lmRec.OrderData.FactoryOrder + " has duplicate PELDERIA orders attached in VMS, reference PELDERIA order " + lmRec.OrdPELDERIAExt.PELDERIAOrdNbr + "\r\n");
                                 if (ueUpdateProgress != null) { ueUpdateProgress(this, new System.ComponentModel.ProgressChangedEventArgs(10, UpdData2)); }
                                 break;
 
                             default:
-                                scUpdProgress UpdData3 = new scUpdProgress(emUpdateProgType.OrderInfo, s.OrderData.FactoryOrderOE + "\r\n");
+                                scUpdProgress UpdData3 = new scUpdProgress(emUpdateProgType.OrderInfo, lmRec.OrderData.FactoryOrderOE + "\r\n");
                                 if (ueUpdateProgress != null) { ueUpdateProgress(this, new System.ComponentModel.ProgressChangedEventArgs(10, UpdData3)); }
                                 break;
                         }
@@ -321,8 +318,7 @@ namespace PELSALOR
                         bool lmClosed = false;
                         foreach (OrdPELDERIAExt item in CloseLnsQ)
                         {
-                            var FRCs = item.PELDERIAOrdNbr;
-                            if (!FilterRecs.ContainsKey(FRCs))
+                            if (!FilterRecs.ContainsKey(item.PELDERIAOrdNbr))
                             {
                                 item.PELDERIACmplQty = item.PELDERIAOrdQty;
                                 lmClosed = true;
@@ -347,30 +343,30 @@ namespace PELSALOR
                 scUpdProgress retStatus1 = new scUpdProgress(emUpdateProgType.ResultStatus, "PELDERIA data import complete:" + Conversions.ToString(DateAndTime.Now) + "\r\n");
                 if (ueUpdateProgress != null) { ueUpdateProgress(this, new System.ComponentModel.ProgressChangedEventArgs(10, retStatus1)); }
 
-                foreach (string s in lmPELDERIAOrdersAdd)
+                foreach (string lmMO in lmPELDERIAOrdersAdd)
                 {
-                    if (lmCT.AddUpdPELDERIADtlByMO(s))
+                    if (lmCT.AddUpdPELDERIADtlByMO(lmMO))
                     {
-                        scUpdProgress retStatus2 = new scUpdProgress(emUpdateProgType.ResultStatus, "PELDERIA Order: " + s + " attached to a section(s)\r\n");
+                        scUpdProgress retStatus2 = new scUpdProgress(emUpdateProgType.ResultStatus, "PELDERIA Order: " + lmMO + " attached to a section(s)\r\n");
                         if (ueUpdateProgress != null) { ueUpdateProgress(this, new System.ComponentModel.ProgressChangedEventArgs(10, retStatus2)); }
                     }
                     else
                     {
-                        scUpdProgress retStatus2 = new scUpdProgress(emUpdateProgType.ResultStatus, "PELDERIA Order: " + s + " failed to attach to a section(s)\r\n");
+                        scUpdProgress retStatus2 = new scUpdProgress(emUpdateProgType.ResultStatus, "PELDERIA Order: " + lmMO + " failed to attach to a section(s)\r\n");
                         if (ueUpdateProgress != null) { ueUpdateProgress(this, new System.ComponentModel.ProgressChangedEventArgs(10, retStatus2)); }
                     }
                 }
 
-                foreach (string s in lmPELDERIAOrdersUpd)
+                foreach (string lmMO in lmPELDERIAOrdersUpd)
                 {
-                    if (lmCT.AddUpdPELDERIADtlByMO(s))
+                    if (lmCT.AddUpdPELDERIADtlByMO(lmMO))
                     {
-                        scUpdProgress retStatus2 = new scUpdProgress(emUpdateProgType.ResultStatus, "PELDERIA Order: " + s + " updated section(s)\r\n");
+                        scUpdProgress retStatus2 = new scUpdProgress(emUpdateProgType.ResultStatus, "PELDERIA Order: " + lmMO + " updated section(s)\r\n");
                         if (ueUpdateProgress != null) { ueUpdateProgress(this, new System.ComponentModel.ProgressChangedEventArgs(10, retStatus2)); }
                     }
                     else
                     {
-                        scUpdProgress retStatus2 = new scUpdProgress(emUpdateProgType.ResultStatus, "PELDERIA Order: " + s + " failed to update section(s)\r\n");
+                        scUpdProgress retStatus2 = new scUpdProgress(emUpdateProgType.ResultStatus, "PELDERIA Order: " + lmMO + " failed to update section(s)\r\n");
                         if (ueUpdateProgress != null) { ueUpdateProgress(this, new System.ComponentModel.ProgressChangedEventArgs(10, retStatus2)); }
                     }
                 }
@@ -379,8 +375,7 @@ namespace PELSALOR
             }
 
             srPELDERIAExport.Close();
-            Rtnvalue = true;
-            return Rtnvalue;
+            return true;
         }
 
         public int UpdatePELDERIALinesDueDate(scOrderData Q2COrder, scOrdPELDERIAExt PELDERIAOrder)
