@@ -380,20 +380,16 @@ namespace PELSALOR
 
         public int UpdatePELDERIALinesDueDate(scOrderData Q2COrder, scOrdPELDERIAExt PELDERIAOrder)
         {
-            db db = new db();
-            db.Q2COrders = Q2COrder;
-            db.PELDERIAOrders = PELDERIAOrder;
             int Rtnvalue = 0;
-            int Fixval = 0;
             using (SE0085CTEntities1 ce = new SE0085CTEntities1())
             {
                 var ordQ = from o in ce.SEOrders
                            join l in ce.OrderLines on o.OrderId equals l.SEOrder.OrderId
                            where
-                               (o.OrderFO == db.Q2COrders.OrderFO)
-                               && (l.OrderLineNum == db.Q2COrders.OrderLineNum)
-                               && (l.OrderLineSL == db.Q2COrders.OrderLineSL)
-                               && (l.OrderLineSS == db.Q2COrders.OrderLineSS)
+                               (o.OrderFO == Q2COrder.OrderFO)
+                               && (l.OrderLineNum == Q2COrder.OrderLineNum)
+                               && (l.OrderLineSL == Q2COrder.OrderLineSL)
+                               && (l.OrderLineSS == Q2COrder.OrderLineSS)
                            select l;
                 if ((ordQ.Count() == 0))
                 {
@@ -401,74 +397,74 @@ namespace PELSALOR
                 }
                 else if ((ordQ.Count() == 1))
                 {
-                    var OLQ = ordQ.First();
-                    var orqQ = from f in ce.OrdPELDERIAExts
-                               where string.Equals(f.PELDERIAOrdNbr, db.PELDERIAOrders.PELDERIAOrdNbr)
+                    var ordLine = ordQ.First();
+                    var extQ = from f in ce.OrdPELDERIAExts
+                               where string.Equals(f.PELDERIAOrdNbr, PELDERIAOrder.PELDERIAOrdNbr)
                                select f;
-                    if ((orqQ.Count() == 0))
+                    if ((extQ.Count() == 0))
                     {
-                        OrdPELDERIAExt orrfas = new OrdPELDERIAExt();
-                        orrfas.PELDERIAOrdNbr = Strings.Left(db.PELDERIAOrders.PELDERIAOrdNbr.Trim(), 25);
-                        orrfas.PELDERIAAsmblLn = Strings.Left(db.PELDERIAOrders.PELDERIAAsmblLn.Trim(), 5);
-                        orrfas.PELDERIACmplQty = db.PELDERIAOrders.PELDERIACmplQty;
-                        orrfas.OrdProdLn = Strings.Left(db.PELDERIAOrders.OrdProdLn.Trim(), 4);
-                        orrfas.PELDERIAOrdQty = db.PELDERIAOrders.PELDERIAOrdQty;
-                        orrfas.PELDERIAPrgrsPnt = db.PELDERIAOrders.PELDERIAPrgrsPnt;
-                        orrfas.PELDERIAUnfilledQty = db.PELDERIAOrders.PELDERIAUnfilledQty;
-                        orrfas.PELDERIAWorkCtr = Strings.Left(db.PELDERIAOrders.PELDERIAWorkCtr.Trim(), 10);
-                        orrfas.OrdCatlgNbr = Strings.Left(db.PELDERIAOrders.OrdCatlgNbr.Trim(), 34);
-                        orrfas.OrdCdDesc = Strings.Left(db.PELDERIAOrders.OrdCdDesc.Trim(), 50);
-                        orrfas.OrdMfgPartNbr = Strings.Left(db.PELDERIAOrders.OrdMfgPartNbr.Trim(), 15);
+                        OrdPELDERIAExt newExt = new OrdPELDERIAExt();
+                        newExt.PELDERIAOrdNbr = Strings.Left(PELDERIAOrder.PELDERIAOrdNbr.Trim(), 25);
+                        newExt.PELDERIAAsmblLn = Strings.Left(PELDERIAOrder.PELDERIAAsmblLn.Trim(), 5);
+                        newExt.PELDERIACmplQty = PELDERIAOrder.PELDERIACmplQty;
+                        newExt.OrdProdLn = Strings.Left(PELDERIAOrder.OrdProdLn.Trim(), 4);
+                        newExt.PELDERIAOrdQty = PELDERIAOrder.PELDERIAOrdQty;
+                        newExt.PELDERIAPrgrsPnt = PELDERIAOrder.PELDERIAPrgrsPnt;
+                        newExt.PELDERIAUnfilledQty = PELDERIAOrder.PELDERIAUnfilledQty;
+                        newExt.PELDERIAWorkCtr = Strings.Left(PELDERIAOrder.PELDERIAWorkCtr.Trim(), 10);
+                        newExt.OrdCatlgNbr = Strings.Left(PELDERIAOrder.OrdCatlgNbr.Trim(), 34);
+                        newExt.OrdCdDesc = Strings.Left(PELDERIAOrder.OrdCdDesc.Trim(), 50);
+                        newExt.OrdMfgPartNbr = Strings.Left(PELDERIAOrder.OrdMfgPartNbr.Trim(), 15);
                         DateTime PNDueDt;
-                        if (orrfas.OrdProdLn.Trim() == "258")
+                        if (newExt.OrdProdLn.Trim() == "258")
                         {
-                            if (orrfas.PELDERIAAsmblLn.Trim() == "221")
+                            if (newExt.PELDERIAAsmblLn.Trim() == "221")
                             {
                                 TimeSpan ts = new TimeSpan(2, 0, 0, 0);
-                                PNDueDt = (OLQ.OrderLineAssyStartDt + ts) ?? db.PELDERIAOrders.PELDERIADueDt;
+                                PNDueDt = (ordLine.OrderLineAssyStartDt + ts) ?? PELDERIAOrder.PELDERIADueDt;
                             }
-                            else if (orrfas.PELDERIAAsmblLn.Trim() == "221B")
+                            else if (newExt.PELDERIAAsmblLn.Trim() == "221B")
                             {
-                                if (Strings.Mid(orrfas.OrdCatlgNbr, 6, 1) == "R")
+                                if (Strings.Mid(newExt.OrdCatlgNbr, 6, 1) == "R")
                                 {
                                     TimeSpan ts = new TimeSpan(3, 0, 0, 0);
-                                    PNDueDt = (OLQ.OrderLineTargetDt - ts) ?? db.PELDERIAOrders.PELDERIADueDt;
+                                    PNDueDt = (ordLine.OrderLineTargetDt - ts) ?? PELDERIAOrder.PELDERIADueDt;
                                 }
                                 else
                                 {
                                     TimeSpan ts = new TimeSpan(2, 0, 0, 0);
-                                    PNDueDt = (OLQ.OrderLineAssyStartDt + ts) ?? db.PELDERIAOrders.PELDERIADueDt;
+                                    PNDueDt = (ordLine.OrderLineAssyStartDt + ts) ?? PELDERIAOrder.PELDERIADueDt;
                                 }
                             }
                             else
                             {
-                                PNDueDt = db.PELDERIAOrders.PELDERIADueDt;
+                                PNDueDt = PELDERIAOrder.PELDERIADueDt;
                             }
                         }
-                        else if (orrfas.OrdProdLn.Trim() == "279")
+                        else if (newExt.OrdProdLn.Trim() == "279")
                         {
-                            if (orrfas.PELDERIAAsmblLn.Trim() == "221")
+                            if (newExt.PELDERIAAsmblLn.Trim() == "221")
                             {
                                 TimeSpan ts = new TimeSpan(2, 0, 0, 0);
-                                PNDueDt = (OLQ.OrderLineAssyStartDt + ts) ?? db.PELDERIAOrders.PELDERIADueDt;
+                                PNDueDt = (ordLine.OrderLineAssyStartDt + ts) ?? PELDERIAOrder.PELDERIADueDt;
                             }
-                            else if ((orrfas.PELDERIAAsmblLn.Trim() == "221B") && (Strings.Mid(orrfas.OrdCatlgNbr, 6, 1) == "R"))
+                            else if ((newExt.PELDERIAAsmblLn.Trim() == "221B") && (Strings.Mid(newExt.OrdCatlgNbr, 6, 1) == "R"))
                             {
                                 TimeSpan ts = new TimeSpan(3, 0, 0, 0);
-                                PNDueDt = (OLQ.OrderLineTargetDt - ts) ?? db.PELDERIAOrders.PELDERIADueDt;
+                                PNDueDt = (ordLine.OrderLineTargetDt - ts) ?? PELDERIAOrder.PELDERIADueDt;
                             }
                             else
                             {
-                                PNDueDt = db.PELDERIAOrders.PELDERIADueDt;
+                                PNDueDt = PELDERIAOrder.PELDERIADueDt;
                             }
                         }
                         else
                         {
-                            PNDueDt = db.PELDERIAOrders.PELDERIADueDt;
+                            PNDueDt = PELDERIAOrder.PELDERIADueDt;
                         }
 
-                        orrfas.PELDERIADueDt = PNDueDt.DayOfWeek == DayOfWeek.Saturday ? PNDueDt.AddDays(-1) : PNDueDt.DayOfWeek == DayOfWeek.Sunday ? PNDueDt.AddDays(-2) : PNDueDt;
-                        OLQ.OrdPELDERIAExts.Add(orrfas);
+                        newExt.PELDERIADueDt = PNDueDt.DayOfWeek == DayOfWeek.Saturday ? PNDueDt.AddDays(-1) : PNDueDt.DayOfWeek == DayOfWeek.Sunday ? PNDueDt.AddDays(-2) : PNDueDt;
+                        ordLine.OrdPELDERIAExts.Add(newExt);
                         if (ce.SaveChanges() > 0)
                         {
                             Rtnvalue = 32763;
@@ -478,139 +474,137 @@ namespace PELSALOR
                             Rtnvalue = 0;
                         }
                     }
-                    else if ((orqQ.Count() == 1))
+                    else if ((extQ.Count() == 1))
                     {
                         bool wasModified = false;
-                        var ordfasF = orqQ.First();
-                        bool OrdBldReq = true;
-                        bool ordNS = OLQ.OrderLineShipped == OrdBldReq ? true : false;
-                        bool bOrdDupl = db.Q2COrders.FactoryOrderOE.Trim() == db.PELDERIAOrders.PELDERIAOrdNbr.Trim() ? ordNS : false;
+                        var ordExt = extQ.First();
+                        bool ordShipped = ordLine.OrderLineShipped == true;
+                        bool bOrdDupl = Q2COrder.FactoryOrderOE.Trim() == PELDERIAOrder.PELDERIAOrdNbr.Trim() ? ordShipped : false;
                         if (bOrdDupl)
                         {
-                            if (OLQ.OrderLineQty.HasValue && db.PELDERIAOrders.PELDERIACmplQty != OLQ.OrderLineQty.Value)
+                            if (ordLine.OrderLineQty.HasValue && PELDERIAOrder.PELDERIACmplQty != ordLine.OrderLineQty.Value)
                             {
-                                OLQ.OrderLineShipped = false;
-                                OLQ.OrderLineShippedDt = Conversions.ToDate("01/01/1901");
+                                ordLine.OrderLineShipped = false;
+                                ordLine.OrderLineShippedDt = Conversions.ToDate("01/01/1901");
                             }
                         }
 
-                        DateTime PNDueDt = db.PELDERIAOrders.PELDERIADueDt;
-                        DateTime OrdSundt;
-                        bool isBldReq = ordfasF.OrdBuildReq == false ? true : false;
-                        bool setBldReq = ordfasF.OrdBuildReq == null ? true : isBldReq;
-                        if (setBldReq == true)
+                        DateTime PNDueDt = PELDERIAOrder.PELDERIADueDt;
+                        DateTime ordDueDt;
+                        bool bldReqFalse = ordExt.OrdBuildReq == false;
+                        bool noBldReq = ordExt.OrdBuildReq == null ? true : bldReqFalse;
+                        if (noBldReq == true)
                         {
-                            if (ordfasF.OrdProdLn.Trim() == "258")
+                            if (ordExt.OrdProdLn.Trim() == "258")
                             {
-                                if (ordfasF.PELDERIAAsmblLn.Trim() == "221")
+                                if (ordExt.PELDERIAAsmblLn.Trim() == "221")
                                 {
                                     TimeSpan ts = new TimeSpan(2, 0, 0, 0);
-                                    PNDueDt = (OLQ.OrderLineAssyStartDt + ts) ?? db.PELDERIAOrders.PELDERIADueDt;
+                                    PNDueDt = (ordLine.OrderLineAssyStartDt + ts) ?? PELDERIAOrder.PELDERIADueDt;
                                 }
-                                else if (ordfasF.PELDERIAAsmblLn.Trim() == "221B")
+                                else if (ordExt.PELDERIAAsmblLn.Trim() == "221B")
                                 {
-                                    if (Strings.Mid(ordfasF.OrdCatlgNbr, 6, 1) == "R")
+                                    if (Strings.Mid(ordExt.OrdCatlgNbr, 6, 1) == "R")
                                     {
                                         TimeSpan ts = new TimeSpan(3, 0, 0, 0);
-                                        PNDueDt = (OLQ.OrderLineTargetDt - ts) ?? db.PELDERIAOrders.PELDERIADueDt;
+                                        PNDueDt = (ordLine.OrderLineTargetDt - ts) ?? PELDERIAOrder.PELDERIADueDt;
                                     }
                                     else
                                     {
                                         TimeSpan ts = new TimeSpan(2, 0, 0, 0);
-                                        PNDueDt = (OLQ.OrderLineAssyStartDt + ts) ?? db.PELDERIAOrders.PELDERIADueDt;
+                                        PNDueDt = (ordLine.OrderLineAssyStartDt + ts) ?? PELDERIAOrder.PELDERIADueDt;
                                     }
                                 }
                                 else
                                 {
-                                    PNDueDt = db.PELDERIAOrders.PELDERIADueDt;
+                                    PNDueDt = PELDERIAOrder.PELDERIADueDt;
                                 }
                             }
-                            else if (ordfasF.OrdProdLn.Trim() == "279")
+                            else if (ordExt.OrdProdLn.Trim() == "279")
                             {
-                                if (ordfasF.PELDERIAAsmblLn.Trim() == "221")
+                                if (ordExt.PELDERIAAsmblLn.Trim() == "221")
                                 {
                                     TimeSpan ts = new TimeSpan(2, 0, 0, 0);
-                                    PNDueDt = (OLQ.OrderLineAssyStartDt + ts) ?? db.PELDERIAOrders.PELDERIADueDt;
+                                    PNDueDt = (ordLine.OrderLineAssyStartDt + ts) ?? PELDERIAOrder.PELDERIADueDt;
                                 }
-                                else if ((ordfasF.PELDERIAAsmblLn.Trim() == "221B") && (Strings.Mid(ordfasF.OrdCatlgNbr, 6, 1) == "R"))
+                                else if ((ordExt.PELDERIAAsmblLn.Trim() == "221B") && (Strings.Mid(ordExt.OrdCatlgNbr, 6, 1) == "R"))
                                 {
                                     TimeSpan ts = new TimeSpan(3, 0, 0, 0);
-                                    PNDueDt = (OLQ.OrderLineTargetDt - ts) ?? db.PELDERIAOrders.PELDERIADueDt;
+                                    PNDueDt = (ordLine.OrderLineTargetDt - ts) ?? PELDERIAOrder.PELDERIADueDt;
                                 }
                                 else
                                 {
-                                    PNDueDt = db.PELDERIAOrders.PELDERIADueDt;
+                                    PNDueDt = PELDERIAOrder.PELDERIADueDt;
                                 }
                             }
                             else
                             {
-                                PNDueDt = db.PELDERIAOrders.PELDERIADueDt;
+                                PNDueDt = PELDERIAOrder.PELDERIADueDt;
                             }
 
-                            OrdSundt = (PNDueDt).DayOfWeek == DayOfWeek.Saturday ? (PNDueDt).AddDays(-1) : (PNDueDt).DayOfWeek == DayOfWeek.Sunday ? (PNDueDt).AddDays(-2) : (PNDueDt);
+                            ordDueDt = (PNDueDt).DayOfWeek == DayOfWeek.Saturday ? (PNDueDt).AddDays(-1) : (PNDueDt).DayOfWeek == DayOfWeek.Sunday ? (PNDueDt).AddDays(-2) : (PNDueDt);
                         }
                         else
                         {
-                            DateTime lo = Conversions.ToDate("1901-01-01");
-                            bool Ordsdt = ordfasF.PELDERIADueDt == null ? true : ordfasF.PELDERIADueDt <= lo;
-                            OrdSundt = Ordsdt ? db.PELDERIAOrders.PELDERIADueDt : ordfasF.PELDERIADueDt.Value;
+                            DateTime noDt = Conversions.ToDate("1901-01-01");
+                            bool noDueDt = ordExt.PELDERIADueDt == null ? true : ordExt.PELDERIADueDt <= noDt;
+                            ordDueDt = noDueDt ? PELDERIAOrder.PELDERIADueDt : ordExt.PELDERIADueDt.Value;
                         }
 
-                        bool? bOrdMatched = ordfasF.PELDERIACmplQty.HasValue ? ordfasF.PELDERIACmplQty.Value == db.PELDERIAOrders.PELDERIACmplQty : (bool?)null;
-                        bool? overAllMatch = ((ordfasF.PELDERIAOrdNbr ?? "") == (db.PELDERIAOrders.PELDERIAOrdNbr ?? "")) & ((ordfasF.PELDERIAAsmblLn ?? "") == (db.PELDERIAOrders.PELDERIAAsmblLn ?? "")) ? bOrdMatched : false;
-                        bool? dateMatch = ordfasF.PELDERIADueDt.HasValue ? DateTime.Compare(ordfasF.PELDERIADueDt.Value, OrdSundt) == 0 : (bool?)null;
+                        bool? bOrdMatched = ordExt.PELDERIACmplQty.HasValue ? ordExt.PELDERIACmplQty.Value == PELDERIAOrder.PELDERIACmplQty : (bool?)null;
+                        bool? overAllMatch = ((ordExt.PELDERIAOrdNbr ?? "") == (PELDERIAOrder.PELDERIAOrdNbr ?? "")) & ((ordExt.PELDERIAAsmblLn ?? "") == (PELDERIAOrder.PELDERIAAsmblLn ?? "")) ? bOrdMatched : false;
+                        bool? dateMatch = ordExt.PELDERIADueDt.HasValue ? DateTime.Compare(ordExt.PELDERIADueDt.Value, ordDueDt) == 0 : (bool?)null;
                         bOrdMatched = overAllMatch & dateMatch;
-                        bool? sameOrderQty = ordfasF.PELDERIAOrdQty.HasValue ? ordfasF.PELDERIAOrdQty.Value == db.PELDERIAOrders.PELDERIAOrdQty : (bool?)null;
+                        bool? sameOrderQty = ordExt.PELDERIAOrdQty.HasValue ? ordExt.PELDERIAOrdQty.Value == PELDERIAOrder.PELDERIAOrdQty : (bool?)null;
                         bOrdMatched = bOrdMatched & sameOrderQty;
-                        bool? samePP = ordfasF.PELDERIAPrgrsPnt.HasValue ? ordfasF.PELDERIAPrgrsPnt.Value == db.PELDERIAOrders.PELDERIAPrgrsPnt : (bool?)null;
+                        bool? samePP = ordExt.PELDERIAPrgrsPnt.HasValue ? ordExt.PELDERIAPrgrsPnt.Value == PELDERIAOrder.PELDERIAPrgrsPnt : (bool?)null;
                         bOrdMatched = bOrdMatched & samePP;
-                        bool? sameUnflldortQty = ordfasF.PELDERIAUnfilledQty.HasValue ? ordfasF.PELDERIAUnfilledQty.Value == db.PELDERIAOrders.PELDERIAUnfilledQty : (bool?)null;
+                        bool? sameUnflldortQty = ordExt.PELDERIAUnfilledQty.HasValue ? ordExt.PELDERIAUnfilledQty.Value == PELDERIAOrder.PELDERIAUnfilledQty : (bool?)null;
                         bOrdMatched = bOrdMatched & sameUnflldortQty;
-                        bool? LnsMatch = (ordfasF.PELDERIAWorkCtr ?? "") == (db.PELDERIAOrders.PELDERIAWorkCtr ?? "") ? bOrdMatched : false;
-                        LnsMatch = (ordfasF.OrdCatlgNbr ?? "") == (db.PELDERIAOrders.OrdCatlgNbr ?? "") ? LnsMatch : false;
-                        LnsMatch = (ordfasF.OrdCdDesc ?? "") == (db.PELDERIAOrders.OrdCdDesc ?? "") ? LnsMatch : false;
-                        LnsMatch = (ordfasF.OrdMfgPartNbr ?? "") == (db.PELDERIAOrders.OrdMfgPartNbr ?? "") ? LnsMatch : false;
-                        LnsMatch = (ordfasF.OrdProdLn ?? "") == (db.PELDERIAOrders.OrdProdLn ?? "") ? LnsMatch : false;
+                        bool? LnsMatch = (ordExt.PELDERIAWorkCtr ?? "") == (PELDERIAOrder.PELDERIAWorkCtr ?? "") ? bOrdMatched : false;
+                        LnsMatch = (ordExt.OrdCatlgNbr ?? "") == (PELDERIAOrder.OrdCatlgNbr ?? "") ? LnsMatch : false;
+                        LnsMatch = (ordExt.OrdCdDesc ?? "") == (PELDERIAOrder.OrdCdDesc ?? "") ? LnsMatch : false;
+                        LnsMatch = (ordExt.OrdMfgPartNbr ?? "") == (PELDERIAOrder.OrdMfgPartNbr ?? "") ? LnsMatch : false;
+                        LnsMatch = (ordExt.OrdProdLn ?? "") == (PELDERIAOrder.OrdProdLn ?? "") ? LnsMatch : false;
                         if (LnsMatch == false)
                         {
-                            bool? sameOrdPELDERIADt = ordfasF.PELDERIADueDt.HasValue ? DateTime.Compare(ordfasF.PELDERIADueDt.Value, OrdSundt) == 0 : (bool?)null;
-                            bool? sameOrdPELDERIALn = (ordfasF.PELDERIAAsmblLn ?? "") == Strings.Left(db.PELDERIAOrders.PELDERIAAsmblLn.Trim(), 5) ? sameOrdPELDERIADt : false;
-                            bool? sameOrdPELDERIAUnflld = sameOrdPELDERIALn & (ordfasF.PELDERIAUnfilledQty.HasValue ? ordfasF.PELDERIAUnfilledQty.Value == db.PELDERIAOrders.PELDERIAUnfilledQty : (bool?)null);
-                            bool? sameOrdPELDERIAPrdLn = (ordfasF.OrdProdLn ?? "") == Strings.Left(db.PELDERIAOrders.OrdProdLn.Trim(), 4) ? sameOrdPELDERIAUnflld : false;
-                            bool? sameOrdPELDERIAQt = sameOrdPELDERIAPrdLn & (ordfasF.PELDERIAOrdQty.HasValue ? ordfasF.PELDERIAOrdQty.Value == db.PELDERIAOrders.PELDERIAOrdQty : (bool?)null);
-                            bool? sameOrdPELDERIAWc = (ordfasF.PELDERIAWorkCtr ?? "") == Strings.Left(db.PELDERIAOrders.PELDERIAWorkCtr.Trim(), 10) ? sameOrdPELDERIAQt : false;
-                            bool? sameOrdFAScat = (ordfasF.OrdCatlgNbr ?? "") == Strings.Left(db.PELDERIAOrders.OrdCatlgNbr.Trim(), 34) ? sameOrdPELDERIAWc : false;
-                            bool? sameOrdPELDERIAPrtN = (ordfasF.OrdMfgPartNbr ?? "") == Strings.Left(db.PELDERIAOrders.OrdMfgPartNbr.Trim(), 15) ? sameOrdFAScat : false;
-                            bool isPELDERIAMatched = sameOrdPELDERIAPrtN == false ? true : false;
-                            if (isPELDERIAMatched)
+                            bool? sameOrdPELDERIADt = ordExt.PELDERIADueDt.HasValue ? DateTime.Compare(ordExt.PELDERIADueDt.Value, ordDueDt) == 0 : (bool?)null;
+                            bool? sameOrdPELDERIALn = (ordExt.PELDERIAAsmblLn ?? "") == Strings.Left(PELDERIAOrder.PELDERIAAsmblLn.Trim(), 5) ? sameOrdPELDERIADt : false;
+                            bool? sameOrdPELDERIAUnflld = sameOrdPELDERIALn & (ordExt.PELDERIAUnfilledQty.HasValue ? ordExt.PELDERIAUnfilledQty.Value == PELDERIAOrder.PELDERIAUnfilledQty : (bool?)null);
+                            bool? sameOrdPELDERIAPrdLn = (ordExt.OrdProdLn ?? "") == Strings.Left(PELDERIAOrder.OrdProdLn.Trim(), 4) ? sameOrdPELDERIAUnflld : false;
+                            bool? sameOrdPELDERIAQt = sameOrdPELDERIAPrdLn & (ordExt.PELDERIAOrdQty.HasValue ? ordExt.PELDERIAOrdQty.Value == PELDERIAOrder.PELDERIAOrdQty : (bool?)null);
+                            bool? sameOrdPELDERIAWc = (ordExt.PELDERIAWorkCtr ?? "") == Strings.Left(PELDERIAOrder.PELDERIAWorkCtr.Trim(), 10) ? sameOrdPELDERIAQt : false;
+                            bool? sameOrdFAScat = (ordExt.OrdCatlgNbr ?? "") == Strings.Left(PELDERIAOrder.OrdCatlgNbr.Trim(), 34) ? sameOrdPELDERIAWc : false;
+                            bool? sameOrdPELDERIAPrtN = (ordExt.OrdMfgPartNbr ?? "") == Strings.Left(PELDERIAOrder.OrdMfgPartNbr.Trim(), 15) ? sameOrdFAScat : false;
+                            if (sameOrdPELDERIAPrtN == false)
                             {
-                                ordfasF.PELDERIAAsmblLn = Strings.Left(db.PELDERIAOrders.PELDERIAAsmblLn.Trim(), 5);
-                                ordfasF.PELDERIADueDt = OrdSundt;
-                                ordfasF.PELDERIAUnfilledQty = db.PELDERIAOrders.PELDERIAUnfilledQty;
-                                ordfasF.OrdProdLn = Strings.Left(db.PELDERIAOrders.OrdProdLn.Trim(), 4);
-                                ordfasF.PELDERIAOrdQty = db.PELDERIAOrders.PELDERIAOrdQty;
-                                ordfasF.PELDERIAWorkCtr = Strings.Left(db.PELDERIAOrders.PELDERIAWorkCtr.Trim(), 10);
-                                ordfasF.OrdCatlgNbr = Strings.Left(db.PELDERIAOrders.OrdCatlgNbr.Trim(), 34);
-                                ordfasF.OrdMfgPartNbr = Strings.Left(db.PELDERIAOrders.OrdMfgPartNbr.Trim(), 15);
+                                ordExt.PELDERIAAsmblLn = Strings.Left(PELDERIAOrder.PELDERIAAsmblLn.Trim(), 5);
+                                ordExt.PELDERIADueDt = ordDueDt;
+                                ordExt.PELDERIAUnfilledQty = PELDERIAOrder.PELDERIAUnfilledQty;
+                                ordExt.OrdProdLn = Strings.Left(PELDERIAOrder.OrdProdLn.Trim(), 4);
+                                ordExt.PELDERIAOrdQty = PELDERIAOrder.PELDERIAOrdQty;
+                                ordExt.PELDERIAWorkCtr = Strings.Left(PELDERIAOrder.PELDERIAWorkCtr.Trim(), 10);
+                                ordExt.OrdCatlgNbr = Strings.Left(PELDERIAOrder.OrdCatlgNbr.Trim(), 34);
+                                ordExt.OrdMfgPartNbr = Strings.Left(PELDERIAOrder.OrdMfgPartNbr.Trim(), 15);
                                 wasModified = true;
                             }
 
-                            if (db.PELDERIAOrders.PELDERIACmplQty > ordfasF.PELDERIACmplQty)
+                            if (PELDERIAOrder.PELDERIACmplQty > ordExt.PELDERIACmplQty)
                             {
-                                ordfasF.PELDERIACmplQty = db.PELDERIAOrders.PELDERIACmplQty;
+                                ordExt.PELDERIACmplQty = PELDERIAOrder.PELDERIACmplQty;
                                 wasModified = true;
                             }
 
-                            if (db.PELDERIAOrders.PELDERIAPrgrsPnt > ordfasF.PELDERIAPrgrsPnt)
+                            if (PELDERIAOrder.PELDERIAPrgrsPnt > ordExt.PELDERIAPrgrsPnt)
                             {
-                                ordfasF.PELDERIAPrgrsPnt = db.PELDERIAOrders.PELDERIAPrgrsPnt;
-                                ordfasF.OrdCdDesc = Strings.Left(db.PELDERIAOrders.OrdCdDesc.Trim(), 50);
+                                ordExt.PELDERIAPrgrsPnt = PELDERIAOrder.PELDERIAPrgrsPnt;
+                                ordExt.OrdCdDesc = Strings.Left(PELDERIAOrder.OrdCdDesc.Trim(), 50);
                                 wasModified = true;
                             }
 
-                            if (ordfasF.OrdCatlgNbr.Length == 0)
+                            if (ordExt.OrdCatlgNbr.Length == 0)
                             {
-                                ordfasF.OrdCatlgNbr = Strings.Left(db.PELDERIAOrders.OrdCatlgNbr.Trim(), 34);
+                                ordExt.OrdCatlgNbr = Strings.Left(PELDERIAOrder.OrdCatlgNbr.Trim(), 34);
                                 wasModified = true;
                             }
 
@@ -644,14 +638,7 @@ namespace PELSALOR
                 ce.Database.Connection.Close();
             }
 
-            Fixval = Rtnvalue;
-            return Fixval;
-        }
-
-        private sealed class db
-        {
-            public scOrderData Q2COrders;
-            public scOrdPELDERIAExt PELDERIAOrders;
+            return Rtnvalue;
         }
     }
 }
