@@ -90,14 +90,14 @@ namespace PELSALOR
         /// Returns null unless exactly one line of the current plant has this abbreviation, so both
         /// a missing and a duplicated abbreviation give null.
         /// </summary>
-        public scAssemblyLine rtnAssemblyLineByAbbrv(int PlantId, string AssemblyLineAddrv)
+        public scAssemblyLine rtnAssemblyLineByAbbrv(int PlantId, string AssemblyLineAbbrv)
         {
             scAssemblyLine results = new scAssemblyLine();
             using (SE0085CTEntities1 efsqldb = new SE0085CTEntities1())
             {
                 var scAssyLines = from s in efsqldb.AssemblyLines
                                     where s.SEPlant.SEPlantId == _Plant.PlantId
-                                    && s.AssemLineAbbrv == AssemblyLineAddrv
+                                    && s.AssemLineAbbrv == AssemblyLineAbbrv
                                     select new scAssemblyLine
                                     {
                                         LevelId = s.AssemLineId,
