@@ -17,16 +17,13 @@ using Microsoft.VisualBasic;
 		public static void pelderiaFU(string AssyLine)
 		{
 			clsEngineCTdB Eng = new clsEngineCTdB();
-			List<scOrderData> lstOrderData = new List<scOrderData>();
 			DateTime BegDt = DateTime.Today.AddDays(-6);
 			DateTime EndDt = DateTime.Today.AddDays(-5);
 			List<scOrderData> rs_ql_cOrders = Eng.rtnOVDataAllOpen(AssyLine, BegDt, EndDt);
 
 			clsPlant objPlant = new clsPlant();
-			scPlants scplant = new scPlants();
 			scPlants r_scPlant = objPlant.rtnPlantById(1);
 			clsAssemblyLine objAssyLine = new clsAssemblyLine(r_scPlant);
-			scAssemblyLine scassyline = new scAssemblyLine();
 			scAssemblyLine r_scassyline = objAssyLine.rtnAssemblyLineByAbbrv(r_scPlant.PlantId,AssyLine);
 			if (r_scassyline == null) return;
 			clsEngineMES objMES = new clsEngineMES(r_scPlant.PlantLevel,r_scassyline.AssemLevel);
@@ -72,9 +69,6 @@ using Microsoft.VisualBasic;
 
 
 			
-			lstOrderData = null;
-			scplant = null;
-			scassyline = null;
 
 
 
@@ -88,32 +82,28 @@ using Microsoft.VisualBasic;
 
 		public static void LoadMESdata(string AssyLineAbbrv, emLoadOrdEngr LoadByDt = emLoadOrdEngr.Act)
 		{
-			string theAL = AssyLineAbbrv;
 			
 			clsEngineCTdB Eng = new clsEngineCTdB();
-			List<scOrderImportInfo> lstOrderData = new List<scOrderImportInfo>();
 			DateTime BegDt = DateTime.Today.AddDays(-30);
 			DateTime EndDt = DateTime.Today;
 
 			List<scOrderImportInfo> rs_ql_cOrders;
 			switch (LoadByDt) {
 			case emLoadOrdEngr.Org:
-				rs_ql_cOrders = Eng.rtnEngrOrderStatus(theAL, BegDt, EndDt);
+				rs_ql_cOrders = Eng.rtnEngrOrderStatus(AssyLineAbbrv, BegDt, EndDt);
 				break;
 			case emLoadOrdEngr.Act:
-				rs_ql_cOrders = Eng.rtnEngrActRelease(theAL, BegDt, EndDt);
+				rs_ql_cOrders = Eng.rtnEngrActRelease(AssyLineAbbrv, BegDt, EndDt);
 				break;
 			default:
-				rs_ql_cOrders = Eng.rtnEngrActRelease(theAL, BegDt, EndDt);
+				rs_ql_cOrders = Eng.rtnEngrActRelease(AssyLineAbbrv, BegDt, EndDt);
 				break;
 			}
 
 				clsPlant objPlant = new clsPlant();
-			scPlants scplant = new scPlants();
 			scPlants r_scPlant = objPlant.rtnPlantById(1);
 			clsAssemblyLine objAssyLine = new clsAssemblyLine(r_scPlant);
-			scAssemblyLine scassyline = new scAssemblyLine();
-			scAssemblyLine r_scassyline = objAssyLine.rtnAssemblyLineByAbbrv(r_scPlant.PlantId,theAL);
+			scAssemblyLine r_scassyline = objAssyLine.rtnAssemblyLineByAbbrv(r_scPlant.PlantId,AssyLineAbbrv);
 			if (r_scassyline == null) return;
 			clsEngineMES objMES = new clsEngineMES(r_scPlant.PlantLevel,r_scassyline.AssemLevel);
 			List<scMESUpdateFull> rtnscMESUpdates = new List<scMESUpdateFull>();
@@ -136,8 +126,6 @@ using Microsoft.VisualBasic;
 					if ((rtnscMESUpdates.Count > 0))
 					{
 
-						string workinput;
-						workinput = rtnscMESUpdates[0].hd_q2c_nbr + " " + rtnscMESUpdates[0].od_ln_dsply_seq_nbr + " " + rtnscMESUpdates[0].hd_sub_ln_itm_id + " " + DateTime.Now;
 						try
 						{
 							objMES.MESLoad(r_scPlant, r_scassyline, rtnscMESUpdates, false, false);
@@ -157,9 +145,6 @@ using Microsoft.VisualBasic;
 			
 
 			
-			lstOrderData = null;
-			scplant = null;
-			scassyline = null;
 
 			
 
