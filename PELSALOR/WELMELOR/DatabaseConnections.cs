@@ -17,7 +17,7 @@ namespace PELSALOR.WELMELOR
     class DatabaseConnections
     {
         private static string ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["DatabaseConnections"].ConnectionString;
-        private SqlConnection odbcConnection = new SqlConnection(ConnectionString);
+        private SqlConnection sqlConnection = new SqlConnection(ConnectionString);
 
         /// <summary>
         /// Returns nest notes keyed by the first 10 characters of the nest id, with each note cut
@@ -27,12 +27,12 @@ namespace PELSALOR.WELMELOR
         {
             Dictionary<string, string> returnDictionary = new Dictionary<string, string>();
             SqlCommand PELDERIANestSelectSQLCmd = new SqlCommand();
-            PELDERIANestSelectSQLCmd.Connection = odbcConnection;
+            PELDERIANestSelectSQLCmd.Connection = sqlConnection;
             // Open throws when the server cannot be reached, and then the connection is left as it
             // was. An empty dictionary comes back only when Open returns without the state being
             // Open.
-            odbcConnection.Open();
-            if (odbcConnection.State == System.Data.ConnectionState.Open)
+            sqlConnection.Open();
+            if (sqlConnection.State == System.Data.ConnectionState.Open)
             {
                 SqlDataAdapter PELDERIANestAdapter = new SqlDataAdapter(PELDERIANestSelectSQLCmd);
                 // SelectCommand is the same object as PELDERIANestSelectSQLCmd, so the timeout set here
@@ -50,7 +50,7 @@ namespace PELSALOR.WELMELOR
                 foreach (DataColumn column in PELDERIANestData.Tables[0].Columns)
                 {
                     listOfColumns.Add(column.ColumnName);
-                    columnCounter += (short)1;
+                    columnCounter += 1;
                 }
 
 
@@ -65,10 +65,9 @@ namespace PELSALOR.WELMELOR
                     columnCounter = 0;
                     foreach (string item in listOfColumns)
                     {
-                        string switchString = item;
-                        if (switchString != null)
+                        if (item != null)
                         {
-                            switch (switchString)
+                            switch (item)
                             {
                                 case "nest_id":
                                     {
@@ -84,20 +83,20 @@ namespace PELSALOR.WELMELOR
                                     }
                             }
                         }
-                        columnCounter += (short)1;
+                        columnCounter += 1;
                     }
 
                     // Strings.Left returns the whole string when it is shorter than the length
                     // asked for. For example, "ABC" stays "ABC", while a 14-character id keeps
                     // only its first 10 characters.
                     String fasnest_nest_id_left10 = Strings.Left(fasnest_nest_id, 10).Trim();
-                    String fasnest_nest_noted_len25 = Strings.Left(fasnest_nest_notes, 25).Trim();
+                    String fasnest_nest_notes_left25 = Strings.Left(fasnest_nest_notes, 25).Trim();
 
                     // Ids that match in their first 10 characters collide. The first row wins and
                     // later rows are dropped without an error, so the result depends on row order.
                     if (!returnDictionary.ContainsKey(fasnest_nest_id_left10))
                     {
-                        returnDictionary.Add(fasnest_nest_id_left10, fasnest_nest_noted_len25);
+                        returnDictionary.Add(fasnest_nest_id_left10, fasnest_nest_notes_left25);
                     }
                 }
 
@@ -106,7 +105,7 @@ namespace PELSALOR.WELMELOR
                 PELDERIANestSelectSQLCmd = null;
             }
 
-            odbcConnection.Close();
+            sqlConnection.Close();
             return returnDictionary;
         }
 
@@ -118,9 +117,9 @@ namespace PELSALOR.WELMELOR
         {
             List<FabOpenOrder> returnList = new List<FabOpenOrder>();
             SqlCommand FASFABSelectSQLCmd = new SqlCommand();
-            FASFABSelectSQLCmd.Connection = odbcConnection;
-            odbcConnection.Open();
-            if (odbcConnection.State == System.Data.ConnectionState.Open)
+            FASFABSelectSQLCmd.Connection = sqlConnection;
+            sqlConnection.Open();
+            if (sqlConnection.State == System.Data.ConnectionState.Open)
             {
                 SqlDataAdapter FASFABAdapter = new SqlDataAdapter(FASFABSelectSQLCmd);
                 FASFABAdapter.SelectCommand.CommandTimeout = 2000;
@@ -147,7 +146,7 @@ namespace PELSALOR.WELMELOR
                 foreach (DataColumn column in FASFABOpenOrdersData.Tables[0].Columns)
                 {
                     listOfColumns.Add(column.ColumnName);
-                    columnCounter += (short)1;
+                    columnCounter += 1;
                 }
 
 
@@ -164,10 +163,9 @@ namespace PELSALOR.WELMELOR
                     columnCounter = 0;
                     foreach (string item in listOfColumns)
                     {
-                        string switchString = item;
-                        if (switchString != null)
+                        if (item != null)
                         {
-                            switch (switchString)
+                            switch (item)
                             {
                                 case "catlg_nbr":
                                     {
@@ -334,7 +332,7 @@ namespace PELSALOR.WELMELOR
                                     }
                             }
                         }
-                        columnCounter += (short)1;
+                        columnCounter += 1;
                     }
 
                     if (fbOrdersOnly) //Logic for FY16 Scheduled Fab Support
@@ -358,9 +356,9 @@ namespace PELSALOR.WELMELOR
                                 }
                                 // With q2c "Q123", line "007", sub line "A" and schedule "1", this
                                 // gives "Parent: Q123007A1".
-                                String AssemblyLine_Notes = "Parent: " + pelderiaFab.fb_q2c_nbr + fasfab_ln_nbr + fasfab_sub_ln_itm_id + fasfab_shpschd_id;
+                                String parentReference = "Parent: " + pelderiaFab.fb_q2c_nbr + fasfab_ln_nbr + fasfab_sub_ln_itm_id + fasfab_shpschd_id;
 
-                                pelderiaFab.kb_user_define_2 = AssemblyLine_Notes;
+                                pelderiaFab.kb_user_define_2 = parentReference;
 
                                 // In fbOrdersOnly mode no kb_ column is in the result, so this
                                 // block runs when kb_amaps_ord_nbr still has no value. It fills
@@ -395,7 +393,7 @@ namespace PELSALOR.WELMELOR
                 FASFABSelectSQLCmd = null;
             }
 
-            odbcConnection.Close();
+            sqlConnection.Close();
 
             return returnList;
         }
@@ -407,11 +405,10 @@ namespace PELSALOR.WELMELOR
         /// </summary>
         private String FASFABfbOpenOrdersQuery()
         {
-            String returnString = "select distinct fb.catlg_nbr, fb.cmpl_dt, fb.cmpl_qty, fb.grp, fb.mfg_loc, fb.mfg_part_nbr, fb.nest_id, fb.oper_id, fb.ord_qty, fb.q2c_nbr, fb.seq_nbr, fb.status_cd, fb.workctr, fb.ln_nbr, fb.sub_ln_itm_id, fb.shpschd_id "
+            return "select distinct fb.catlg_nbr, fb.cmpl_dt, fb.cmpl_qty, fb.grp, fb.mfg_loc, fb.mfg_part_nbr, fb.nest_id, fb.oper_id, fb.ord_qty, fb.q2c_nbr, fb.seq_nbr, fb.status_cd, fb.workctr, fb.ln_nbr, fb.sub_ln_itm_id, fb.shpschd_id "
                                 + "from dbfas.dbo.fasfbord as fb "
                                 + "where fb.mfg_loc = '085' and (fb.status_cd = 'I' or fb.status_cd = 'A' or fb.status_cd = 'Q') and not ((fb.q2c_nbr  like 'MO%') or (fb.q2c_nbr  like 'KB%') or (fb.q2c_nbr  like 'SP%')) and "
                                 + " (fb.grp = '101' or fb.grp = '102' or fb.grp = '114' or fb.grp = '115' or fb.grp = '118' or fb.grp = '119' or fb.grp = '158')";
-                return returnString;
         }
 
         /// <summary>
@@ -421,10 +418,9 @@ namespace PELSALOR.WELMELOR
         /// </summary>
         private String FASFABOpenOrdersQuery()
         {
-            String returnString = "select distinct fb.catlg_nbr, fb.cmpl_dt, fb.cmpl_qty, fb.grp, fb.mfg_loc, fb.mfg_part_nbr, fb.nest_id, fb.oper_id, fb.ord_qty, fb.q2c_nbr, fb.seq_nbr, fb.status_cd, fb.workctr, kb.amaps_ord_nbr, kb.ek_asmbly_ln, kb.expdt_by, kb.expdt_dt, kb.expdt_ind, kb.pelderia_due_dt, kb.mfg_part_nbr, kb.ord_dt, kb.ord_nbr, kb.ord_qty, kb.orig_due_dt, kb.prod_ln, kb.status_cd, kb.user_define_1, kb.user_define_2, kb.user_note "
+            return "select distinct fb.catlg_nbr, fb.cmpl_dt, fb.cmpl_qty, fb.grp, fb.mfg_loc, fb.mfg_part_nbr, fb.nest_id, fb.oper_id, fb.ord_qty, fb.q2c_nbr, fb.seq_nbr, fb.status_cd, fb.workctr, kb.amaps_ord_nbr, kb.ek_asmbly_ln, kb.expdt_by, kb.expdt_dt, kb.expdt_ind, kb.pelderia_due_dt, kb.mfg_part_nbr, kb.ord_dt, kb.ord_nbr, kb.ord_qty, kb.orig_due_dt, kb.prod_ln, kb.status_cd, kb.user_define_1, kb.user_define_2, kb.user_note "
                                 + "from dbfas.dbo.fasfbord as fb join dbfas.dbo.faskbord as kb on fb.mfg_loc = kb.mfg_loc and fb.q2c_nbr = kb.ord_nbr "
                                 + "where fb.mfg_loc = '085' and fb.grp < '221' and fb.cmpl_dt = convert(datetime,'01/01/1901') and fb.status_cd <> 'D' and fb.status_cd <> 'X' and kb.status_cd <> 'D' and kb.status_cd <> 'X' ";
-                return returnString;
         }
     }
 }
