@@ -559,8 +559,8 @@ namespace PELSALOR
                         bOrdMatched = bOrdMatched & sameOrderQty;
                         bool? samePP = ordExt.PELDERIAPrgrsPnt.HasValue ? ordExt.PELDERIAPrgrsPnt.Value == PELDERIAOrder.PELDERIAPrgrsPnt : (bool?)null;
                         bOrdMatched = bOrdMatched & samePP;
-                        bool? sameUnflldortQty = ordExt.PELDERIAUnfilledQty.HasValue ? ordExt.PELDERIAUnfilledQty.Value == PELDERIAOrder.PELDERIAUnfilledQty : (bool?)null;
-                        bOrdMatched = bOrdMatched & sameUnflldortQty;
+                        bool? sameUnfilledQty = ordExt.PELDERIAUnfilledQty.HasValue ? ordExt.PELDERIAUnfilledQty.Value == PELDERIAOrder.PELDERIAUnfilledQty : (bool?)null;
+                        bOrdMatched = bOrdMatched & sameUnfilledQty;
                         bool? LnsMatch = (ordExt.PELDERIAWorkCtr ?? "") == (PELDERIAOrder.PELDERIAWorkCtr ?? "") ? bOrdMatched : false;
                         LnsMatch = (ordExt.OrdCatlgNbr ?? "") == (PELDERIAOrder.OrdCatlgNbr ?? "") ? LnsMatch : false;
                         LnsMatch = (ordExt.OrdCdDesc ?? "") == (PELDERIAOrder.OrdCdDesc ?? "") ? LnsMatch : false;
