@@ -19,7 +19,7 @@ using Microsoft.VisualBasic;
 			clsEngineCTdB Eng = new clsEngineCTdB();
 			DateTime BegDt = DateTime.Today.AddDays(-6);
 			DateTime EndDt = DateTime.Today.AddDays(-5);
-			List<scOrderData> rs_ql_cOrders = Eng.rtnOVDataAllOpen(AssyLine, BegDt, EndDt);
+			List<scOrderData> rs_Orders = Eng.rtnOVDataAllOpen(AssyLine, BegDt, EndDt);
 
 			clsPlant objPlant = new clsPlant();
 			scPlants r_scPlant = objPlant.rtnPlantById(1);
@@ -29,13 +29,13 @@ using Microsoft.VisualBasic;
 			clsEngineMES objMES = new clsEngineMES(r_scPlant.PlantLevel,r_scassyline.AssemLevel);
 			List<scMESUpdateFull> rtnscMESUpdates = new List<scMESUpdateFull>();
 			
-			foreach (scOrderData r_ql_cOrder in rs_ql_cOrders)
+			foreach (scOrderData r_Order in rs_Orders)
 			{
 				string OrderFO, OrderLineNum, OrderLineSL, OrderLineSS;
-				OrderFO = r_ql_cOrder.OrderFO;
-				OrderLineNum = r_ql_cOrder.OrderLineNum;
-				OrderLineSL = r_ql_cOrder.OrderLineSL;
-				OrderLineSS = r_ql_cOrder.OrderLineSS;
+				OrderFO = r_Order.OrderFO;
+				OrderLineNum = r_Order.OrderLineNum;
+				OrderLineSL = r_Order.OrderLineSL;
+				OrderLineSS = r_Order.OrderLineSS;
 
 				rtnscMESUpdates = objMES.LoadMESOrders(r_scassyline.LevelAbbrv, OrderFO, OrderLineNum, OrderLineSL, OrderLineSS);
 
@@ -87,16 +87,16 @@ using Microsoft.VisualBasic;
 			DateTime BegDt = DateTime.Today.AddDays(-30);
 			DateTime EndDt = DateTime.Today;
 
-			List<scOrderImportInfo> rs_ql_cOrders;
+			List<scOrderImportInfo> rs_Orders;
 			switch (LoadByDt) {
 			case emLoadOrdEngr.Org:
-				rs_ql_cOrders = Eng.rtnEngrOrderStatus(AssyLineAbbrv, BegDt, EndDt);
+				rs_Orders = Eng.rtnEngrOrderStatus(AssyLineAbbrv, BegDt, EndDt);
 				break;
 			case emLoadOrdEngr.Act:
-				rs_ql_cOrders = Eng.rtnEngrActRelease(AssyLineAbbrv, BegDt, EndDt);
+				rs_Orders = Eng.rtnEngrActRelease(AssyLineAbbrv, BegDt, EndDt);
 				break;
 			default:
-				rs_ql_cOrders = Eng.rtnEngrActRelease(AssyLineAbbrv, BegDt, EndDt);
+				rs_Orders = Eng.rtnEngrActRelease(AssyLineAbbrv, BegDt, EndDt);
 				break;
 			}
 
@@ -110,13 +110,13 @@ using Microsoft.VisualBasic;
 			
 
 				
-			foreach (scOrderImportInfo r_ql_cOrder in rs_ql_cOrders)
+			foreach (scOrderImportInfo r_Order in rs_Orders)
 			{
 				string OrderFO, OrderLineNum, OrderLineSL, OrderLineSS;
-				OrderFO = r_ql_cOrder.OrderFO;
-				OrderLineNum = r_ql_cOrder.OrderLineNum;
-				OrderLineSL = r_ql_cOrder.OrderLineSL;
-				OrderLineSS = r_ql_cOrder.OrderLineSS;
+				OrderFO = r_Order.OrderFO;
+				OrderLineNum = r_Order.OrderLineNum;
+				OrderLineSL = r_Order.OrderLineSL;
+				OrderLineSS = r_Order.OrderLineSS;
 
 				rtnscMESUpdates = objMES.LoadMESOrders(r_scassyline.LevelAbbrv, OrderFO, OrderLineNum, OrderLineSL, OrderLineSS);
 
