@@ -46,7 +46,7 @@ namespace PELSALOR
         * Arguments: scLevels, scLevels, List<scMESUpdateFull>, bool, bool
         *
         * Arg: SEPlant - LevelId for SEPlant
-        * Arg: AssemblyLine - LevelId for AssemblyLine
+        * Arg: AssemblyLine - LevelId for AssemblyLine, the line of the records that carry no AssemblyLineId
         * Arg: MESOrderData - List<scMESUpdateFuill> that contains data with unique Plant ID,
         * Arg: Assemble Line ID, OrderFO, OrderLineNum, OrderLineSL, OrderLineSS, and OrderSectNum.
         * Because of how the data is loaded the tunning of this routine is sensitive.  This routine is
@@ -79,7 +79,7 @@ namespace PELSALOR
 
                 scMESOrderInfo ldCurrMesInfo = new scMESOrderInfo
                 {
-                    AssemblyLineId = syncData.AssemblyLineId,
+                    AssemblyLineId = syncData.AssemblyLineId == 0 ? AssemblyLine.LevelId : syncData.AssemblyLineId,
                     OrderFO = syncData.hd_q2c_nbr,
                     OrderLineNum = syncData.od_ln_dsply_seq_nbr,
                     OrderLineSL = syncData.hd_sub_ln_itm_id,
@@ -166,7 +166,7 @@ namespace PELSALOR
          * Arguments: scPlants, scLevels, List<scMESUpdateFull>, bool, bool
          *
          * Arg: SEPlant - LevelId for SEPlant
-         * Arg: AssemblyLine - LevelId for AssemblyLine
+         * Arg: AssemblyLine - LevelId for AssemblyLine, the line of the records that carry no AssemblyLineId
          * Arg: MESOrderData - List<scMESUpdateFuill> that contains data with unique Plant ID,
          * Arg: Assemble Line ID, OrderFO, OrderLineNum, OrderLineSL, OrderLineSS, and OrderSectNum.
          * Because of how the data is loaded the tunning of this routine is sensitive.  This routine is
@@ -199,7 +199,7 @@ namespace PELSALOR
 
                 scMESOrderInfo ldCurrMesInfo = new scMESOrderInfo
                 {
-                    AssemblyLineId = syncData.AssemblyLineId,
+                    AssemblyLineId = syncData.AssemblyLineId == 0 ? AssemblyLine.LevelId : syncData.AssemblyLineId,
                     OrderFO = syncData.hd_q2c_nbr,
                     OrderLineNum = syncData.od_ln_dsply_seq_nbr,
                     OrderLineSL = syncData.hd_sub_ln_itm_id,

@@ -68,7 +68,7 @@ namespace PELSALOR.Tests
         }
 
         [Fact]
-        public void MESLoad_BothOverloads_StoreAFinalRecordOfANewLineOnItsOwnLineAndAssemblyLine_UnderADayFirstCulture()
+        public void MESLoad_BothOverloads_StoreAFinalRecordOfANewLineOnItsOwnLineAndAssemblyLine_ARecordWithNoLineOnTheGivenLine_UnderADayFirstCulture()
         {
             DateTime d = new DateTime(2026, 3, 2);
             CultureInfo saved = CultureInfo.CurrentCulture;
@@ -78,15 +78,18 @@ namespace PELSALOR.Tests
                 clsEngineMES mes = new clsEngineMES();
                 foreach (string fo in new[] { "12345678", "55556666" })
                 {
-                    scMESUpdateFull first = Step(1, fo + "A", "WC10", d), last = Step(1, fo + "B", "WC10", d);
-                    first.hd_q2c_nbr = last.hd_q2c_nbr = fo;
-                    last.od_ln_dsply_seq_nbr = "002";
+                    scMESUpdateFull first = Step(1, fo + "A", "WC10", d), none = Step(1, fo + "N", "WC10", d), last = Step(1, fo + "B", "WC10", d);
+                    first.hd_q2c_nbr = none.hd_q2c_nbr = last.hd_q2c_nbr = fo;
+                    // no line of its own, as LoadMESOrders returns it: filed on the line MESLoad is given (LVDO)
+                    none.od_ln_dsply_seq_nbr = "002";
+                    none.AssemblyLineId = 0;
+                    last.od_ln_dsply_seq_nbr = "003";
                     last.AssemblyLineId = 2;
-                    List<scMESUpdateFull> steps = new List<scMESUpdateFull> { first, last };
+                    List<scMESUpdateFull> steps = new List<scMESUpdateFull> { first, none, last };
                     if (fo == "12345678")
-                        mes.MESLoad(new clsPlant().rtnPlantById(1), new scLevels { LevelId = 1, LevelAbbrv = "SWBD" }, steps, false);
+                        mes.MESLoad(new clsPlant().rtnPlantById(1), new scLevels { LevelId = 2, LevelAbbrv = "LVDO" }, steps, false);
                     else
-                        mes.MESLoad(new scLevels { LevelId = 1, LevelName = "0085" }, new scLevels { LevelId = 1, LevelAbbrv = "SWBD" }, steps, false);
+                        mes.MESLoad(new scLevels { LevelId = 1, LevelName = "0085" }, new scLevels { LevelId = 2, LevelAbbrv = "LVDO" }, steps, false);
                 }
             }
             finally
@@ -96,7 +99,7 @@ namespace PELSALOR.Tests
 
             using (SE0085CTEntities1 db = new SE0085CTEntities1())
             {
-                Assert.Equal(new[] { "12345678-001/1/12345678A", "12345678-002/2/12345678B", "55556666-001/1/55556666A", "55556666-002/2/55556666B" },
+                Assert.Equal(new[] { "12345678-001/1/12345678A", "12345678-002/2/12345678N", "12345678-003/2/12345678B", "55556666-001/1/55556666A", "55556666-002/2/55556666N", "55556666-003/2/55556666B" },
                     db.OrderLines.ToList().Select(l => l.SEOrder.OrderFO + "-" + l.OrderLineNum + "/" + l.AssemLineId + "/" + string.Join(",", l.OrdSections.Select(s => s.OrdSectsProdNum))).OrderBy(s => s));
             }
         }
